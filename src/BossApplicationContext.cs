@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using System.ComponentModel;
-using WZX.Core;
+using VELRODEX.Core;
 
 namespace DRADELIN
 {

@@ -6,7 +6,7 @@ using VELRODEX.Core;
 using VELRODEX.Core.ControlLib.TextBoxEx;
 using VELRODEX.Core.ObjectLib;
 using VELRODEX.BLL;
-using Model;
+using VELRODEX.Model;
 using System.Xml;
 using DRADELIN.Global;
 
@@ -116,7 +116,7 @@ namespace DRADELIN
             }
 
             //设置背景图片
-            this.BackgroundImage = Image.FromFile(curAppDir + @"images\login\" + "1.jpg");
+            this.BackgroundImage = Image.FromFile((curAppDir + @"images\login\" + "1.jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar));
 
             //获取系统信息
             string dbPath = "";

@@ -1,0 +1,74 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DRADELIN.Global;
+using VELRODEX.Core;
+using VELRODEX.Core.ControlLib.FormEx;
+
+namespace DRADELIN
+{
+    /// <summary>
+    /// 主窗体：多文档容器，菜单打开各窗口；登录前构造，所以构造时不访问数据库
+    /// </summary>
+    public class MainForm : Form
+    {
+        private readonly MenuStrip _menu = new MenuStrip();
+
+        public MainForm()
+        {
+            GlobalData.MainForm = this;
+            Text = "兴隆店铺管理系统 免费版";
+            IsMdiContainer = true;
+            WindowState = FormWindowState.Maximized;
+            MainMenuStrip = _menu;
+            Controls.Add(_menu);
+
+            AddMenu("系统",
+                Item("退出", Close));
+        }
+
+        private void AddMenu(string text, params ToolStripItem[] items)
+        {
+            var menu = new ToolStripMenuItem(text);
+            menu.DropDownItems.AddRange(items);
+            _menu.Items.Add(menu);
+        }
+
+        private static ToolStripMenuItem Item(string text, Action click)
+        {
+            return new ToolStripMenuItem(text, null, (s, e) => click());
+        }
+
+        /// <summary>
+        /// 以子窗口打开
+        /// </summary>
+        public void OpenWindow(Form form)
+        {
+            form.MdiParent = this;
+            form.Show();
+        }
+
+        /// <summary>
+        /// 以对话框打开，关闭后释放
+        /// </summary>
+        public void OpenDailog(Form form)
+        {
+            form.ShowDialog(this);
+            form.Dispose();
+        }
+
+        /// <summary>
+        /// 把消息发给所有打开的窗体
+        /// </summary>
+        public void SendMsg(EventMsgs msg, object obj = null)
+        {
+            foreach (BaseForm form in Application.OpenForms.OfType<BaseForm>().ToList())
+                form.GetMsg(msg, obj);
+        }
+
+        public int GetOpenFormCount()
+        {
+            return MdiChildren.Length;
+        }
+    }
+}
