@@ -23,3 +23,25 @@ FROM Sys_Users u JOIN Psn p ON p.ID = u.PsnID;
 
 INSERT INTO Psn (ID, FNo, FName) VALUES (1, '0001', '管理员');
 INSERT INTO Sys_Users (ID, PsnID, LoginName, Pwd) VALUES (1, 1, 'admin', '123456');
+
+-- 公共数据：按 DataType 分类（CommonDataTypes 的名称），FValue 为该类中的取值
+CREATE TABLE CommonData (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FNo TEXT NOT NULL DEFAULT '',
+    FName TEXT NOT NULL,
+    FValue INTEGER NOT NULL,
+    DataType TEXT NOT NULL,
+    RIndex INTEGER NOT NULL DEFAULT 0,
+    IsLock INTEGER NOT NULL DEFAULT 0,
+    IsLockText TEXT NOT NULL DEFAULT '否',
+    IsDef INTEGER NOT NULL DEFAULT 0,
+    IsDel INTEGER NOT NULL DEFAULT 0,
+    IsSystem INTEGER NOT NULL DEFAULT 0,
+    Remark TEXT NOT NULL DEFAULT '',
+    AddUserID INTEGER,
+    AddUserName TEXT,
+    AddTime TEXT,
+    UpdateUserID INTEGER,
+    UpdateUserName TEXT,
+    UpdateTime TEXT
+);

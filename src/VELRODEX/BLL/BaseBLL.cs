@@ -6,6 +6,7 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using VELRODEX.Core;
+using VELRODEX.Core.ControlLib.DateTimeEx;
 
 namespace VELRODEX.BLL
 {
@@ -161,6 +162,8 @@ namespace VELRODEX.BLL
                 return type.IsValueType && Nullable.GetUnderlyingType(type) == null ? Activator.CreateInstance(type) : null;
             if (target == typeof(DateTime))
                 return DateTime.Parse(value.ToString(), CultureInfo.InvariantCulture);
+            if (target == typeof(BossDateTime))
+                return new BossDateTime(value.ToString());
             if (target.IsEnum)
                 return Enum.ToObject(target, Convert.ToInt32(value));
             if (target == typeof(bool))

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using Microsoft.Data.Sqlite;
 using VELRODEX.Core;
+using VELRODEX.Core.ControlLib.DateTimeEx;
 
 namespace VELRODEX.BLL
 {
@@ -96,6 +97,10 @@ namespace VELRODEX.BLL
                 return DBNull.Value;
             if (value is DateTime)
                 return ((DateTime)value).ToString(DateFormat, CultureInfo.InvariantCulture);
+            if (value is BossDateTime)
+                return value.ToString();
+            if (value is DBTables)
+                return value.ToString();
             if (value is Enum)
                 return Convert.ToInt32(value);
             if (value is bool)

@@ -1,0 +1,8 @@
+namespace VELRODEX.Core
+{
+    public enum BoolType
+    {
+        False = 0,
+        True = 1
+    }
+}
