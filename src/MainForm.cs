@@ -19,6 +19,7 @@ namespace DRADELIN
             GlobalData.MainForm = this;
             Text = "兴隆店铺管理系统 免费版";
             IsMdiContainer = true;
+            Size = new System.Drawing.Size(1024, 720);
             WindowState = FormWindowState.Maximized;
             MainMenuStrip = _menu;
             Controls.Add(_menu);

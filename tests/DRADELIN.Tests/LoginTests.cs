@@ -81,6 +81,14 @@ namespace DRADELIN.Tests
         }
 
         [Fact]
+        public void ClosingTheLoginWindowEndsTheProgram()
+        {
+            var context = new BossApplicationContext();
+            Get<Login>(context, "_login").Close();
+            Assert.True(Get<MainForm>(context, "_main").IsDisposed);
+        }
+
+        [Fact]
         public void SelectDBRefusesAFileThatIsNotADatabaseAndWritesNothing()
         {
             string bad = Path.Combine(Dir, "bad.mdb");
