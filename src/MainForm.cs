@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DRADELIN.Global;
+using VELRODEX.BLL;
 using VELRODEX.Core;
 using VELRODEX.Core.ControlLib.FormEx;
 
@@ -23,8 +24,24 @@ namespace DRADELIN
             MainMenuStrip = _menu;
             Controls.Add(_menu);
 
+            AddMenu("基础资料",
+                CommonDataMenu("公共数据", t => OpenDailog(new CommonData.Modify(t))),
+                CommonDataMenu("公共数据(带编号)", t => OpenDailog(new CommonData.ModifyWithNo(t))));
             AddMenu("系统",
+                Item("数据库设置", () => OpenWindow(new SystemSet.DataBaseSetting())),
+                Item("默认销售业务员", () => OpenDailog(new SystemSet.DefaultPsn(PsnWorkTypes.销售业务员))),
                 Item("退出", Close));
+        }
+
+        /// <summary>
+        /// 每种公共数据一项
+        /// </summary>
+        private static ToolStripMenuItem CommonDataMenu(string text, Action<CommonDataTypes> open)
+        {
+            var menu = new ToolStripMenuItem(text);
+            foreach (CommonDataTypes t in Enum.GetValues(typeof(CommonDataTypes)))
+                menu.DropDownItems.Add(Item(GetCommonDataTypeBLL.GetBLLByName(t).GetRemark(), () => open(t)));
+            return menu;
         }
 
         private void AddMenu(string text, params ToolStripItem[] items)

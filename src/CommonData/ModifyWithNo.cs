@@ -6,7 +6,6 @@ using VELRODEX.Core;
 using VELRODEX.Core.ControlLib.FormEx;
 using VELRODEX.Core.ControlLib.TextBoxEx;
 using VELRODEX.Core.ControlLib.DateTimeEx;
-using VELRODEX.Core.ControlLib.ListControlEx;
 using VELRODEX.BLL;
 using VELRODEX.Model;
 

@@ -45,3 +45,35 @@ CREATE TABLE CommonData (
     UpdateUserName TEXT,
     UpdateTime TEXT
 );
+
+CREATE VIEW V_CommonData AS
+SELECT * FROM CommonData WHERE IsDel = 0;
+
+INSERT INTO CommonData (FName, FValue, DataType, RIndex, IsSystem, AddUserID, AddUserName, AddTime, UpdateUserID, UpdateUserName, UpdateTime) VALUES
+('个', 1, 'Unit', 1, 0, 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'),
+('件', 2, 'Unit', 2, 0, 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'),
+('箱', 3, 'Unit', 3, 0, 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'),
+('现金', 1, 'PayMonth', 1, 1, 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'),
+('银行卡', 2, 'PayMonth', 2, 0, 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'),
+('正常', 1, 'GoodsQuality', 1, 0, 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'),
+('次品', 2, 'GoodsQuality', 2, 0, 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'),
+('运费', 1, 'PurchaseCostType', 1, 0, 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'),
+('运费', 1, 'SaleCostType', 1, 0, 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00');
+
+INSERT INTO Psn (ID, FNo, FName) VALUES (2, '0002', '张三');
+INSERT INTO Psn (ID, FNo, FName) VALUES (3, '0003', '李四');
+
+-- 各职能的默认职员；PsnWorkType 为 PsnWorkTypes 的名称
+CREATE TABLE Sys_DefaultPsn (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    PsnID INTEGER NOT NULL REFERENCES Psn(ID),
+    PsnWorkType TEXT NOT NULL
+);
+
+-- 系统设置：按分组和名称存放的值
+CREATE TABLE Sys_Setting (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    SetGroup TEXT NOT NULL,
+    SetName TEXT NOT NULL,
+    SetValue TEXT NOT NULL DEFAULT ''
+);

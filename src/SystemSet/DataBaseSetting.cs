@@ -9,9 +9,6 @@ using DRADELIN.Global;
 using VELRODEX.Model;
 using VELRODEX.BLL;
 using VELRODEX.Core;
-using VELRODEX.Core.ControlLib.MessageBoxEx;
-using VELRODEX.Core.ControlLib.GridEx;
-using VELRODEX.Core.ControlLib.ButtonEx;
 using VELRODEX.Core.ControlLib.FormEx;
 
 namespace DRADELIN.SystemSet

@@ -36,5 +36,25 @@ namespace VELRODEX.BLL
             }
             return info;
         }
+
+        /// <summary>
+        /// 删除表中满足条件的记录的命令；where 不带 where 关键字
+        /// </summary>
+        public static DbCommand DeleteDataCommand(DBTables table, string where)
+        {
+            return DBHelper.CreateCommand("delete from " + table + " where " + where);
+        }
+
+        /// <summary>
+        /// 把记录标为已删除，并记下删除人
+        /// </summary>
+        public static ExecuteInfo SetDataIsDel(DBTables table, int id, int userID, string userName)
+        {
+            return ExecuteNonQueryCmd(new OleDbCommandList
+            {
+                DBHelper.CreateCommand("update " + table + " set IsDel=1,UpdateUserID=@p0,UpdateUserName=@p1,UpdateTime=@p2 where ID=@p3",
+                    userID, userName, DateTime.Now, id)
+            });
+        }
     }
 }
