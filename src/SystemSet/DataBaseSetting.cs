@@ -84,6 +84,7 @@ namespace DRADELIN.SystemSet
                 // A read-only box tells butResetPwd_Click to skip the old-password check.
                 tOldPwd.Enabled = false;
                 tOldPwd.ReadOnly = true;
+                tOldPwd.PasswordChar = '\0';
                 tOldPwd.Text = "提示：数据库初始密码为空";
                 return;
             }
@@ -705,7 +706,7 @@ namespace DRADELIN.SystemSet
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(648, 334);
+            this.ClientSize = new System.Drawing.Size(648, 452);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.panel3);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
