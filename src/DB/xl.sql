@@ -45,3 +45,102 @@ CREATE TABLE CommonData (
     UpdateUserName TEXT,
     UpdateTime TEXT
 );
+
+-- 图片：PicturePath 为分组（PictureGroup）图片目录中的文件名
+CREATE TABLE Picture (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Remark TEXT,
+    PictureGroup TEXT,
+    SizeMode TEXT,
+    PicturePath TEXT,
+    AddUserID INTEGER,
+    AddUserName TEXT,
+    AddTime TEXT,
+    UpdateUserID INTEGER,
+    UpdateUserName TEXT,
+    UpdateTime TEXT,
+    IsDel INTEGER NOT NULL DEFAULT 0
+);
+
+CREATE VIEW V_Picture AS
+SELECT * FROM Picture WHERE IsDel = 0;
+
+-- 商品：类型、品牌、单位、颜色、产地、系列的 ID 为 CommonData 的 FValue，名称随之保存
+CREATE TABLE Goods (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FNo TEXT NOT NULL,
+    FName TEXT NOT NULL,
+    Barcode TEXT NOT NULL DEFAULT '',
+    ItemNo TEXT NOT NULL DEFAULT '',
+    GoodsTypeID INTEGER NOT NULL DEFAULT 0,
+    GoodsTypeName TEXT NOT NULL DEFAULT '',
+    BrandID INTEGER NOT NULL DEFAULT 0,
+    BrandName TEXT NOT NULL DEFAULT '',
+    UnitID INTEGER NOT NULL DEFAULT 0,
+    UnitName TEXT NOT NULL DEFAULT '',
+    ColorID INTEGER NOT NULL DEFAULT 0,
+    ColorName TEXT NOT NULL DEFAULT '',
+    OriginID INTEGER NOT NULL DEFAULT 0,
+    OriginText TEXT NOT NULL DEFAULT '',
+    FModel TEXT NOT NULL DEFAULT '',
+    Specifications TEXT NOT NULL DEFAULT '',
+    FVersion TEXT NOT NULL DEFAULT '',
+    Materials TEXT NOT NULL DEFAULT '',
+    SerialNumberID INTEGER NOT NULL DEFAULT 0,
+    SerialNumberName TEXT NOT NULL DEFAULT '',
+    PictureID INTEGER NOT NULL DEFAULT 0,
+    IsDel INTEGER NOT NULL DEFAULT 0,
+    AddUserID INTEGER,
+    AddUserName TEXT,
+    AddTime TEXT,
+    UpdateUserID INTEGER,
+    UpdateUserName TEXT,
+    UpdateTime TEXT
+);
+
+-- 供应商：进货金额、退货金额为合计
+CREATE TABLE Providers (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FNo TEXT NOT NULL,
+    FName TEXT NOT NULL,
+    LinkMan TEXT NOT NULL DEFAULT '',
+    Tel TEXT NOT NULL DEFAULT '',
+    Phone TEXT NOT NULL DEFAULT '',
+    Fax TEXT NOT NULL DEFAULT '',
+    Address TEXT NOT NULL DEFAULT '',
+    Remark TEXT NOT NULL DEFAULT '',
+    PurchaseMoneyAmount NUMERIC NOT NULL DEFAULT 0,
+    PurchaseReturnMoneyAmount NUMERIC NOT NULL DEFAULT 0,
+    IsDel INTEGER NOT NULL DEFAULT 0,
+    AddUserID INTEGER,
+    AddUserName TEXT,
+    AddTime TEXT,
+    UpdateUserID INTEGER,
+    UpdateUserName TEXT,
+    UpdateTime TEXT
+);
+
+-- 商品的公共数据；计量单位只在还没有时加入
+INSERT INTO CommonData (FName, FValue, DataType, RIndex, AddUserID, AddUserName, AddTime, UpdateUserID, UpdateUserName, UpdateTime)
+SELECT '个', 1, 'Unit', 1, 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'
+WHERE NOT EXISTS (SELECT 1 FROM CommonData WHERE DataType = 'Unit');
+INSERT INTO CommonData (FName, FValue, DataType, RIndex, AddUserID, AddUserName, AddTime, UpdateUserID, UpdateUserName, UpdateTime) VALUES
+('服装', 1, 'GoodsType', 1, 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'),
+('鞋帽', 2, 'GoodsType', 2, 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'),
+('自有品牌', 1, 'Brand', 1, 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'),
+('红色', 1, 'Color', 1, 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'),
+('黑色', 2, 'Color', 2, 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'),
+('广州', 1, 'Origin', 1, 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'),
+('春季', 1, 'SerialNumber', 1, 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00');
+
+INSERT INTO Goods (FNo, FName, Barcode, ItemNo, GoodsTypeID, GoodsTypeName, BrandID, BrandName, UnitID, UnitName, ColorID, ColorName,
+    OriginID, OriginText, FModel, Specifications, FVersion, Materials, SerialNumberID, SerialNumberName,
+    AddUserID, AddUserName, AddTime, UpdateUserID, UpdateUserName, UpdateTime) VALUES
+('G0001', 'T恤', '6900000000017', 'A-01', 1, '服装', 1, '自有品牌', 1, '个', 1, '红色', 1, '广州', 'TX', 'L', '2024', '棉', 1, '春季',
+    1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'),
+('G0002', '运动鞋', '6900000000024', 'B-01', 2, '鞋帽', 1, '自有品牌', 1, '个', 2, '黑色', 1, '广州', 'YD', '42', '2024', '皮', 1, '春季',
+    1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00');
+
+INSERT INTO Providers (FNo, FName, LinkMan, Tel, Phone, Address, AddUserID, AddUserName, AddTime, UpdateUserID, UpdateUserName, UpdateTime) VALUES
+('P0001', '广州服装厂', '王经理', '020-12345678', '13800000001', '广州市白云区', 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'),
+('P0002', '东莞鞋业', '陈经理', '0769-1234567', '13800000002', '东莞市', 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00');

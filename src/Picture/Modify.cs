@@ -66,7 +66,7 @@ namespace DRADELIN.Picture
 
             if (_defaultFolderPath.Length > 0)
             {
-                picBox.ImageLocation = _defaultPicture;
+                picBox.ImageLocation = _defaultPicture.Replace('\\', System.IO.Path.DirectorySeparatorChar);
             }
 
             if (this._ID > 0)
@@ -144,7 +144,7 @@ namespace DRADELIN.Picture
                 
                 // The folder comes from the group given to the constructor, because InitUI sets it
                 // before ShowInfo runs. The stored group is read only afterwards.
-                picBox.ImageLocation = _defaultFolderPath + pictureModel.PicturePath;               
+                picBox.ImageLocation = _defaultFolderPath.Replace('\\', System.IO.Path.DirectorySeparatorChar) + pictureModel.PicturePath;               
                                 
             }
             catch { }

@@ -1,25 +1,17 @@
 using System;
 using System.Windows.Forms;
 using VELRODEX.Core.ControlLib.FormEx;
-using DRADELIN.BLL.Purchase;
-using DRADELIN.BLL.Permission;
-using DRADELIN.Model.Permission;
-using DRADELIN.Model.SystemSet;
 using VELRODEX.Core;
 using DRADELIN.ClassLib;
-using DRADELIN.BLL.SystemSet;
 using System.IO;
 using VELRODEX.BLL;
-using VELRODEX.Core.ControlLib.BaseForm;
 using VELRODEX.Core.ControlLib.ToolStripEx;
 using DRADELIN.Global;
 using VELRODEX.Model;
 using System.Data;
-using DRADELIN.BLL.BaseInfo;
 using VELRODEX.Core.ControlLib;
 using VELRODEX.Core.ControlLib.TextBoxEx;
 using VELRODEX.Core.ControlLib.DateTimeEx;
-using VELRODEX.Core.ControlLib.ComBoxEx;
 
 namespace DRADELIN.Picture
 {
@@ -131,7 +123,7 @@ namespace DRADELIN.Picture
                 }
                 catch { }
 
-                this.labAddDate.Text = dtReader["AddDate"].ToString();
+                this.labAddDate.Text = dtReader["AddTime"].ToString();
                 this.labAddPsn.Text = dtReader["AddUserName"].ToString();
             }
             

@@ -1,6 +1,9 @@
 using System;
 using System.Data.Common;
+using System.IO;
+using System.Windows.Forms;
 using VELRODEX.Core;
+using VELRODEX.Core.ControlLib;
 
 namespace VELRODEX.BLL
 {
@@ -9,6 +12,41 @@ namespace VELRODEX.BLL
     /// </summary>
     public static class PublicMethods
     {
+        /// <summary>
+        /// 表中最大的 ID；表为空时为 0
+        /// </summary>
+        public static int GetMaxID(DBTables table)
+        {
+            object max = DBHelper.Scalar("select max(ID) from " + table);
+            return max == null || max == DBNull.Value ? 0 : Convert.ToInt32(max);
+        }
+
+        /// <summary>
+        /// 显示商品的默认图片
+        /// </summary>
+        public static void SetDetaultGoodsPicture(PictureBox picBox)
+        {
+            picBox.ImageLocation = (SystemConfig.GoodsPicturePath + "DefalutGoods.jpg").Replace('\\', Path.DirectorySeparatorChar);
+        }
+
+        public static void SetDetaultGoodsPicture(BossPictureBox picBox)
+        {
+            picBox.ImageLocation = SystemConfig.GoodsPicturePath + "DefalutGoods.jpg";
+        }
+
+        /// <summary>
+        /// 显示人员（客户、职员）的默认图片
+        /// </summary>
+        public static void SetDetaultPsnPicture(PictureBox picBox)
+        {
+            picBox.ImageLocation = (SystemConfig.PsnPicturePath + "DefalutPsn.png").Replace('\\', Path.DirectorySeparatorChar);
+        }
+
+        public static void SetDetaultPsnPicture(BossPictureBox picBox)
+        {
+            picBox.ImageLocation = SystemConfig.PsnPicturePath + "DefalutPsn.png";
+        }
+
         /// <summary>
         /// 在一个事务中执行全部命令，任何一条失败都回滚
         /// </summary>

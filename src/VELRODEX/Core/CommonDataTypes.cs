@@ -10,6 +10,11 @@ namespace VELRODEX.Core
         GoodsQuality,
         PurchaseCostType,
         SaleCostType,
-        MemberType
+        MemberType,
+        GoodsType,
+        Brand,
+        Color,
+        Origin,
+        SerialNumber
     }
 }

@@ -1,0 +1,43 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using VELRODEX.Core;
+using VELRODEX.Model;
+
+namespace VELRODEX.BLL
+{
+    public class PictureBLL : BaseBLL<PictureModel>
+    {
+        public PictureBLL() : base(DBTables.Picture.ToString())
+        {
+        }
+
+        /// <summary>
+        /// 修改图片记录；只写有值的属性，未赋值的（如修改时的添加人）保持原值
+        /// </summary>
+        public new ExecuteInfo Update(PictureModel model)
+        {
+            PropertyInfo[] props = typeof(PictureModel).GetProperties()
+                .Where(p => p.Name != "ID" && p.GetValue(model, null) != null).ToArray();
+            var values = props.Select(p => p.GetValue(model, null)).ToList();
+            values.Add(model.ID);
+            return PublicMethods.ExecuteNonQueryCmd(new OleDbCommandList
+            {
+                DBHelper.CreateCommand("update " + _table + " set " + string.Join(",", props.Select((p, i) => p.Name + "=@p" + i))
+                    + " where ID=@p" + props.Length, values.ToArray())
+            });
+        }
+
+        /// <summary>
+        /// 把图片标为已删除，并记下删除人；图片文件不动
+        /// </summary>
+        public ExecuteInfo DeletePicture(int id, int userID, string userName)
+        {
+            return PublicMethods.ExecuteNonQueryCmd(new OleDbCommandList
+            {
+                DBHelper.CreateCommand("update " + _table + " set IsDel=1,UpdateUserID=@p0,UpdateUserName=@p1,UpdateTime=@p2 where ID=@p3",
+                    userID, userName, DateTime.Now, id)
+            });
+        }
+    }
+}
