@@ -22,10 +22,11 @@ namespace VELRODEX.BLL
         }
 
         /// <summary>
-        /// 显示商品的默认图片
+        /// 显示商品的默认图片；图片框改为同步加载：Mono 的图片框不能在一次异步加载未完时再加载
         /// </summary>
         public static void SetDetaultGoodsPicture(PictureBox picBox)
         {
+            picBox.WaitOnLoad = true;
             picBox.ImageLocation = (SystemConfig.GoodsPicturePath + "DefalutGoods.jpg").Replace('\\', Path.DirectorySeparatorChar);
         }
 
@@ -35,10 +36,11 @@ namespace VELRODEX.BLL
         }
 
         /// <summary>
-        /// 显示人员（客户、职员）的默认图片
+        /// 显示人员（客户、职员）的默认图片；图片框同步加载，见 SetDetaultGoodsPicture
         /// </summary>
         public static void SetDetaultPsnPicture(PictureBox picBox)
         {
+            picBox.WaitOnLoad = true;
             picBox.ImageLocation = (SystemConfig.PsnPicturePath + "DefalutPsn.png").Replace('\\', Path.DirectorySeparatorChar);
         }
 

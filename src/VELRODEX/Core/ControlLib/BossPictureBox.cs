@@ -4,11 +4,12 @@ using System.Windows.Forms;
 namespace VELRODEX.Core.ControlLib
 {
     /// <summary>
-    /// 显示一张图片（按比例缩放）；路径中的 \ 换成本机的分隔符后再交给图片框
+    /// 显示一张图片（按比例缩放）；路径中的 \ 换成本机的分隔符后再交给图片框。
+    /// 同步加载：Mono 的图片框不能在一次异步加载未完时再加载
     /// </summary>
     public class BossPictureBox : UserControl
     {
-        private readonly PictureBox _picBox = new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom };
+        private readonly PictureBox _picBox = new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom, WaitOnLoad = true };
 
         public BossPictureBox()
         {
