@@ -37,6 +37,11 @@ namespace VELRODEX.BLL
                 case CommonDataTypes.PurchaseCostType: return "进货费用类型";
                 case CommonDataTypes.SaleCostType: return "销售费用类型";
                 case CommonDataTypes.MemberType: return "会员类型";
+                case CommonDataTypes.GoodsType: return "商品类别";
+                case CommonDataTypes.Brand: return "品牌";
+                case CommonDataTypes.Color: return "颜色";
+                case CommonDataTypes.Origin: return "产地";
+                case CommonDataTypes.SerialNumber: return "系列";
                 default: return _type.ToString();
             }
         }

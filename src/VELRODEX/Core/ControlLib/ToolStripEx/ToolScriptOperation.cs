@@ -17,10 +17,15 @@ namespace VELRODEX.Core.ControlLib.ToolStripEx
             container.Add(this);
         }
 
-        protected override void OnItemClicked(ToolStripItemClickedEventArgs e)
+        protected override void OnItemAdded(ToolStripItemEventArgs e)
         {
-            base.OnItemClicked(e);
-            if (e.ClickedItem.Name == "butExit")
+            base.OnItemAdded(e);
+            e.Item.Click += Item_Click;
+        }
+
+        private void Item_Click(object sender, System.EventArgs e)
+        {
+            if (((ToolStripItem)sender).Name == "butExit")
                 FindForm()?.Close();
         }
     }
