@@ -23,6 +23,12 @@ namespace DRADELIN
             MainMenuStrip = _menu;
             Controls.Add(_menu);
 
+            AddMenu("会员",
+                Item("会员列表", () => OpenWindow(new Member.List()))
+#if ACCOUNTLIST
+                , Item("会员账户", () => OpenWindow(new Member.AccountList()))
+#endif
+                );
             AddMenu("系统",
                 Item("退出", Close));
         }

@@ -36,5 +36,16 @@ namespace VELRODEX.BLL
             }
             return info;
         }
+
+        /// <summary>
+        /// 新单号：当天日期 yyyyMMdd 加四位流水号，如 202401310001
+        /// </summary>
+        public static string GetNewNo(DBTables table)
+        {
+            string prefix = DateTime.Today.ToString("yyyyMMdd");
+            object max = DBHelper.Scalar("select max(FNo) from " + table + " where FNo glob @p0", prefix + "[0-9][0-9][0-9][0-9]");
+            int next = max == null || max == DBNull.Value ? 1 : int.Parse(max.ToString().Substring(8)) + 1;
+            return prefix + next.ToString("0000");
+        }
     }
 }
