@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -80,10 +81,30 @@ namespace VELRODEX.Core.ControlLib.DgvEx
             int count = SelectDataSQL.GetCount();
             int pageCount = Math.Max(1, (count + PageSize - 1) / PageSize);
             _pageIndex = Math.Max(1, Math.Min(_pageIndex, pageCount));
-            DataSource = SelectDataSQL.GetData(_pageIndex, PageSize);
+            Fill(SelectDataSQL.GetData(_pageIndex, PageSize));
             ClearSelection();
             if (_pageChanger != null)
                 _pageChanger.SetPageInfo(_pageIndex, pageCount, count);
+        }
+
+        /// <summary>
+        /// 自动生成列时绑定数据；否则按各列的 DataPropertyName 逐行填入，行可以单独移除
+        /// </summary>
+        private void Fill(DataTable dt)
+        {
+            if (AutoGenerateColumns)
+            {
+                DataSource = dt;
+                return;
+            }
+            Rows.Clear();
+            foreach (DataRow r in dt.Rows)
+            {
+                DataGridViewRow row = Rows[Rows.Add()];
+                foreach (DataGridViewColumn c in Columns)
+                    if (!string.IsNullOrEmpty(c.DataPropertyName) && dt.Columns.Contains(c.DataPropertyName))
+                        row.Cells[c.Index].Value = r[c.DataPropertyName];
+            }
         }
 
         /// <summary>
@@ -162,7 +183,7 @@ namespace VELRODEX.Core.ControlLib.DgvEx
                 .Where(c => c.Visible && !string.IsNullOrEmpty(c.DataPropertyName))
                 .OrderBy(c => c.DisplayIndex).ToList();
             var rows = new List<IEnumerable<string>> { columns.Select(c => c.HeaderText) };
-            foreach (System.Data.DataRow r in SelectDataSQL.GetData(1, 0).Rows)
+            foreach (DataRow r in SelectDataSQL.GetData(1, 0).Rows)
                 rows.Add(columns.Select(c => BaseDataGridViewTextColumn.Format(
                     r.Table.Columns.Contains(c.DataPropertyName) ? r[c.DataPropertyName] : null, TextTypeOf(c))));
             CsvFile.Write(path, rows);
