@@ -18,7 +18,10 @@ using Xunit;
 
 namespace DRADELIN.Tests
 {
-    public class MemberTests : AppTest
+    /// <summary>
+    /// Helpers shared by the member list and account list tests.
+    /// </summary>
+    public abstract class MemberAppTest : AppTest
     {
         /// <summary>
         /// Adds a member straight into the table and returns its ID.
@@ -58,6 +61,10 @@ namespace DRADELIN.Tests
             return dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[name].FormattedValue.ToString()).ToList();
         }
 
+    }
+
+    public class MemberTests : MemberAppTest
+    {
         private List ShowList()
         {
             var list = new List();
