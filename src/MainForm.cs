@@ -28,6 +28,12 @@ namespace DRADELIN
             AddMenu("基础资料",
                 CommonDataMenu("公共数据", t => OpenDailog(new CommonData.Modify(t))),
                 CommonDataMenu("公共数据(带编号)", t => OpenDailog(new CommonData.ModifyWithNo(t))));
+            AddMenu("会员",
+                Item("会员列表", () => OpenWindow(new Member.List()))
+#if ACCOUNTLIST
+                , Item("会员账户", () => OpenWindow(new Member.AccountList()))
+#endif
+                );
             AddMenu("系统",
                 Item("数据库设置", () => OpenWindow(new SystemSet.DataBaseSetting())),
                 Item("默认销售业务员", () => OpenDailog(new SystemSet.DefaultPsn(PsnWorkTypes.销售业务员))),
