@@ -93,6 +93,9 @@ namespace VELRODEX.BLL
                 DBHelper.CreateCommand("update " + table + " set IsDel=1,UpdateUserID=@p0,UpdateUserName=@p1,UpdateTime=@p2 where ID=@p3",
                     userID, userName, DateTime.Now, id)
             });
+        }
+
+        /// <summary>
         /// 新单号：当天日期 yyyyMMdd 加四位流水号，如 202401310001
         /// </summary>
         public static string GetNewNo(DBTables table)
