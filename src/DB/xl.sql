@@ -77,6 +77,7 @@ CREATE TABLE Sys_Setting (
     SetName TEXT NOT NULL,
     SetValue TEXT NOT NULL DEFAULT ''
 );
+
 -- 会员（issue 3）：会员等级为 CommonData 中 DataType='MemberType' 的 FValue，名称随之保存；
 -- OutStockMoneyAmount 等为 MembersBLL.Update...Amount 保存的统计金额
 CREATE TABLE Members (
@@ -124,6 +125,64 @@ CREATE TABLE T_MemberPoint (
     SourceBillID INTEGER NOT NULL DEFAULT 0,
     SourceBillNo TEXT NOT NULL DEFAULT '',
     Remark TEXT NOT NULL DEFAULT '',
+    IsDel INTEGER NOT NULL DEFAULT 0,
+    AddUserID INTEGER,
+    AddUserName TEXT,
+    AddTime TEXT,
+    UpdateUserID INTEGER,
+    UpdateUserName TEXT,
+    UpdateTime TEXT
+);
+
+-- 会员账户明细：BillType 为 MemberAccountBillTypes 的名称（InMoney 充值、SaleBill 购物付款、
+-- OtherBill 其他扣款、ReturnBill 退货退款）；余额为 AddMoney 减 MinusMoney 之和
+CREATE TABLE Detail_MemAccount (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FNo TEXT NOT NULL DEFAULT '',
+    ActDate TEXT,
+    MemberID INTEGER NOT NULL,
+    MemberNo TEXT,
+    MemberName TEXT,
+    MemberTypeID INTEGER,
+    MemberTypeName TEXT,
+    BillType TEXT NOT NULL DEFAULT '',
+    BillTypeText TEXT NOT NULL DEFAULT '',
+    AddMoney REAL NOT NULL DEFAULT 0,
+    MinusMoney REAL NOT NULL DEFAULT 0,
+    ActMoney REAL NOT NULL DEFAULT 0,
+    SourceBillID INTEGER NOT NULL DEFAULT 0,
+    SourceBillNo TEXT NOT NULL DEFAULT '',
+    Remark TEXT NOT NULL DEFAULT '',
+    IsDel INTEGER NOT NULL DEFAULT 0,
+    AddUserID INTEGER,
+    AddUserName TEXT,
+    AddTime TEXT,
+    UpdateUserID INTEGER,
+    UpdateUserName TEXT,
+    UpdateTime TEXT
+);
+
+CREATE VIEW V_Members AS
+SELECT m.*,
+    CASE m.Sex WHEN 1 THEN '男' WHEN 2 THEN '女' ELSE '' END AS SexText,
+    CASE m.IsLock WHEN 1 THEN '是' ELSE '否' END AS IsLockText,
+    IFNULL((SELECT SUM(ActPoints) FROM T_MemberPoint p WHERE p.MemberID = m.ID AND p.IsDel = 0), 0) AS CPoints,
+    IFNULL((SELECT SUM(AddMoney - MinusMoney) FROM Detail_MemAccount a WHERE a.MemberID = m.ID AND a.IsDel = 0), 0) AS CAccountMoney
+FROM Members m;
+
+CREATE VIEW V_Account AS
+SELECT v.ID, v.FNo, v.FName, v.MemberTypeID, v.MemberTypeName, v.Sex, v.Tel, v.Phone, v.RegisteDate, v.MaturityDate,
+    v.IsLock, v.IsDel, v.CPoints,
+    IFNULL((SELECT SUM(AddMoney) FROM Detail_MemAccount a WHERE a.MemberID = v.ID AND a.IsDel = 0 AND a.BillType = 'InMoney'), 0) AS InAcountMoneyAmount,
+    IFNULL((SELECT SUM(MinusMoney) FROM Detail_MemAccount a WHERE a.MemberID = v.ID AND a.IsDel = 0 AND a.BillType = 'SaleBill'), 0) AS SaleOutAccountMoneyAmount,
+    IFNULL((SELECT SUM(MinusMoney) FROM Detail_MemAccount a WHERE a.MemberID = v.ID AND a.IsDel = 0 AND a.BillType = 'OtherBill'), 0) AS OtherOutAccountMoneyAmount,
+    IFNULL((SELECT SUM(AddMoney) FROM Detail_MemAccount a WHERE a.MemberID = v.ID AND a.IsDel = 0 AND a.BillType = 'ReturnBill'), 0) AS ReturnInAccountMoneyAmount,
+    v.CAccountMoney
+FROM V_Members v WHERE v.IsDel = 0;
+
+INSERT INTO CommonData (FName, FValue, DataType, RIndex, IsSystem) VALUES
+    ('普通会员', 1, 'MemberType', 1, 1), ('银卡会员', 2, 'MemberType', 2, 0), ('金卡会员', 3, 'MemberType', 3, 0);
+
 -- 图片：PicturePath 为分组（PictureGroup）图片目录中的文件名
 CREATE TABLE Picture (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -198,54 +257,6 @@ CREATE TABLE Providers (
     UpdateTime TEXT
 );
 
--- 会员账户明细：BillType 为 MemberAccountBillTypes 的名称（InMoney 充值、SaleBill 购物付款、
--- OtherBill 其他扣款、ReturnBill 退货退款）；余额为 AddMoney 减 MinusMoney 之和
-CREATE TABLE Detail_MemAccount (
-    ID INTEGER PRIMARY KEY AUTOINCREMENT,
-    FNo TEXT NOT NULL DEFAULT '',
-    ActDate TEXT,
-    MemberID INTEGER NOT NULL,
-    MemberNo TEXT,
-    MemberName TEXT,
-    MemberTypeID INTEGER,
-    MemberTypeName TEXT,
-    BillType TEXT NOT NULL DEFAULT '',
-    BillTypeText TEXT NOT NULL DEFAULT '',
-    AddMoney REAL NOT NULL DEFAULT 0,
-    MinusMoney REAL NOT NULL DEFAULT 0,
-    ActMoney REAL NOT NULL DEFAULT 0,
-    SourceBillID INTEGER NOT NULL DEFAULT 0,
-    SourceBillNo TEXT NOT NULL DEFAULT '',
-    Remark TEXT NOT NULL DEFAULT '',
-    IsDel INTEGER NOT NULL DEFAULT 0,
-    AddUserID INTEGER,
-    AddUserName TEXT,
-    AddTime TEXT,
-    UpdateUserID INTEGER,
-    UpdateUserName TEXT,
-    UpdateTime TEXT
-);
-
-CREATE VIEW V_Members AS
-SELECT m.*,
-    CASE m.Sex WHEN 1 THEN '男' WHEN 2 THEN '女' ELSE '' END AS SexText,
-    CASE m.IsLock WHEN 1 THEN '是' ELSE '否' END AS IsLockText,
-    IFNULL((SELECT SUM(ActPoints) FROM T_MemberPoint p WHERE p.MemberID = m.ID AND p.IsDel = 0), 0) AS CPoints,
-    IFNULL((SELECT SUM(AddMoney - MinusMoney) FROM Detail_MemAccount a WHERE a.MemberID = m.ID AND a.IsDel = 0), 0) AS CAccountMoney
-FROM Members m;
-
-CREATE VIEW V_Account AS
-SELECT v.ID, v.FNo, v.FName, v.MemberTypeID, v.MemberTypeName, v.Sex, v.Tel, v.Phone, v.RegisteDate, v.MaturityDate,
-    v.IsLock, v.IsDel, v.CPoints,
-    IFNULL((SELECT SUM(AddMoney) FROM Detail_MemAccount a WHERE a.MemberID = v.ID AND a.IsDel = 0 AND a.BillType = 'InMoney'), 0) AS InAcountMoneyAmount,
-    IFNULL((SELECT SUM(MinusMoney) FROM Detail_MemAccount a WHERE a.MemberID = v.ID AND a.IsDel = 0 AND a.BillType = 'SaleBill'), 0) AS SaleOutAccountMoneyAmount,
-    IFNULL((SELECT SUM(MinusMoney) FROM Detail_MemAccount a WHERE a.MemberID = v.ID AND a.IsDel = 0 AND a.BillType = 'OtherBill'), 0) AS OtherOutAccountMoneyAmount,
-    IFNULL((SELECT SUM(AddMoney) FROM Detail_MemAccount a WHERE a.MemberID = v.ID AND a.IsDel = 0 AND a.BillType = 'ReturnBill'), 0) AS ReturnInAccountMoneyAmount,
-    v.CAccountMoney
-FROM V_Members v WHERE v.IsDel = 0;
-
-INSERT INTO CommonData (FName, FValue, DataType, RIndex, IsSystem) VALUES
-    ('普通会员', 1, 'MemberType', 1, 1), ('银卡会员', 2, 'MemberType', 2, 0), ('金卡会员', 3, 'MemberType', 3, 0);
 -- 商品的公共数据；计量单位只在还没有时加入
 INSERT INTO CommonData (FName, FValue, DataType, RIndex, AddUserID, AddUserName, AddTime, UpdateUserID, UpdateUserName, UpdateTime)
 SELECT '个', 1, 'Unit', 1, 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'
