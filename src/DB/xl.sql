@@ -281,3 +281,229 @@ INSERT INTO Goods (FNo, FName, Barcode, ItemNo, GoodsTypeID, GoodsTypeName, Bran
 INSERT INTO Providers (FNo, FName, LinkMan, Tel, Phone, Address, AddUserID, AddUserName, AddTime, UpdateUserID, UpdateUserName, UpdateTime) VALUES
 ('P0001', '广州服装厂', '王经理', '020-12345678', '13800000001', '广州市白云区', 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'),
 ('P0002', '东莞鞋业', '陈经理', '0769-1234567', '13800000002', '东莞市', 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00');
+
+-- 进货（issue 7）：进货单及明细、进货入库单及明细；明细的商品资料取自 Goods
+CREATE TABLE PurchaseOrder (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FNo TEXT NOT NULL,
+    ActDate TEXT,
+    ProviderID INTEGER NOT NULL DEFAULT 0,
+    ProviderName TEXT,
+    ActPsnID INTEGER NOT NULL DEFAULT 0,
+    ActPsnName TEXT,
+    PriceAmount NUMERIC NOT NULL DEFAULT 0,
+    PurchaseCostMoney NUMERIC NOT NULL DEFAULT 0,
+    Remark TEXT,
+    IsDel INTEGER NOT NULL DEFAULT 0,
+    AddUserID INTEGER, AddUserName TEXT, AddTime TEXT, UpdateUserID INTEGER, UpdateUserName TEXT, UpdateTime TEXT
+);
+
+CREATE TABLE PurchaseOrderDetail (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FNo TEXT NOT NULL,
+    GoodsID INTEGER NOT NULL,
+    PurchaseGoodsTypeID INTEGER NOT NULL DEFAULT 0,
+    PurchaseGoodsTypeText TEXT,
+    Quantity NUMERIC NOT NULL DEFAULT 0,
+    SinglePrice NUMERIC NOT NULL DEFAULT 0,
+    PriceCount NUMERIC NOT NULL DEFAULT 0,
+    Remark TEXT,
+    IsDel INTEGER NOT NULL DEFAULT 0
+);
+
+CREATE TABLE PurchaseInStock (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FNo TEXT NOT NULL,
+    ActDate TEXT,
+    PurchaseOrderID INTEGER NOT NULL,
+    StockID INTEGER NOT NULL DEFAULT 0,
+    StockName TEXT,
+    ActPsnID INTEGER NOT NULL DEFAULT 0,
+    ActPsnName TEXT,
+    Remark TEXT,
+    IsDel INTEGER NOT NULL DEFAULT 0,
+    AddUserID INTEGER, AddUserName TEXT, AddTime TEXT, UpdateUserID INTEGER, UpdateUserName TEXT, UpdateTime TEXT
+);
+
+-- QualityID 为 CommonData 中 GoodsQuality 的 FValue
+CREATE TABLE PurchaseInStockDetail (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FNo TEXT NOT NULL,
+    PurchaseOrderDetailID INTEGER NOT NULL DEFAULT 0,
+    GoodsID INTEGER NOT NULL,
+    PurchaseGoodsTypeID INTEGER NOT NULL DEFAULT 0,
+    PurchaseGoodsTypeText TEXT,
+    QualityID INTEGER NOT NULL DEFAULT 0,
+    QualityName TEXT,
+    Quantity NUMERIC NOT NULL DEFAULT 0,
+    PriceCount NUMERIC NOT NULL DEFAULT 0,
+    Remark TEXT,
+    IsDel INTEGER NOT NULL DEFAULT 0
+);
+
+-- 费用：进货费用（BillType PurchaseCostBill）和销售费用（BillType SaleCost）共用；
+-- 销售费用的 PurchaseOrderID/No 为销售单的 ID 和单号；费用类型为 CommonData 的 FValue
+CREATE TABLE PurchaseCost (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FNo TEXT NOT NULL,
+    BillType TEXT NOT NULL,
+    PurchaseOrderID INTEGER NOT NULL DEFAULT 0,
+    PurchaseOrderNo TEXT,
+    ProviderID INTEGER NOT NULL DEFAULT 0,
+    ProviderName TEXT,
+    PurchaseCostTypeID INTEGER NOT NULL DEFAULT 0,
+    PurchaseCostTypeName TEXT,
+    ActMoney NUMERIC NOT NULL DEFAULT 0,
+    ActDate TEXT,
+    ActPsnID INTEGER NOT NULL DEFAULT 0,
+    ActPsnName TEXT,
+    PaymentProcess INTEGER NOT NULL DEFAULT 0,
+    PaymentProcessText TEXT,
+    Remark TEXT,
+    IsDel INTEGER NOT NULL DEFAULT 0,
+    AddUserID INTEGER, AddUserName TEXT, AddTime TEXT, UpdateUserID INTEGER, UpdateUserName TEXT, UpdateTime TEXT
+);
+
+-- 费用付款：CostID/CostNo 为所付的费用，PayTypeID 为 CommonData 中 PayMonth 的 FValue
+CREATE TABLE PayCost (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FNo TEXT NOT NULL,
+    CostID INTEGER NOT NULL,
+    CostNo TEXT NOT NULL,
+    ActMoney NUMERIC NOT NULL DEFAULT 0,
+    ActDate TEXT,
+    ActPsnID INTEGER NOT NULL DEFAULT 0,
+    ActPsnName TEXT,
+    PayTypeID INTEGER NOT NULL DEFAULT 0,
+    PayTypeText TEXT,
+    Remark TEXT,
+    IsDel INTEGER NOT NULL DEFAULT 0,
+    AddUserID INTEGER, AddUserName TEXT, AddTime TEXT, UpdateUserID INTEGER, UpdateUserName TEXT, UpdateTime TEXT
+);
+
+-- 销售单及明细；进货退货也存于此（BillType PurchaseReturn）：MemberID/MemberName 为供应商，
+-- SourceBillID 为进货入库单，明细的 SourceBillDetailID 为入库明细，SaleOutReferPrice 为入库数，
+-- SaleGoodsTypeID/Text 为进货物品类型；明细按 FNo 属于单据
+CREATE TABLE BUS_SALEORDER (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FNo TEXT NOT NULL,
+    BillType TEXT NOT NULL,
+    ActDate TEXT,
+    ActPsnID INTEGER NOT NULL DEFAULT 0,
+    ActPsnName TEXT,
+    MemberID INTEGER NOT NULL DEFAULT 0,
+    MemberNo TEXT,
+    MemberName TEXT,
+    MemberTypeID INTEGER NOT NULL DEFAULT 0,
+    MemberTypeName TEXT,
+    SourceBillID INTEGER NOT NULL DEFAULT 0,
+    OutStockProcess INTEGER NOT NULL DEFAULT 0,
+    OutStockProcessText TEXT,
+    PaymentProcess INTEGER NOT NULL DEFAULT 0,
+    PaymentProcessText TEXT,
+    OutStockMoney NUMERIC NOT NULL DEFAULT 0,
+    PriceAmount NUMERIC NOT NULL DEFAULT 0,
+    FinalMoney NUMERIC NOT NULL DEFAULT 0,
+    PremiumMoney NUMERIC NOT NULL DEFAULT 0,
+    DiscountRate NUMERIC NOT NULL DEFAULT 0,
+    SaleCostMoney NUMERIC NOT NULL DEFAULT 0,
+    IsClose INTEGER NOT NULL DEFAULT 0,
+    IsCloseText TEXT,
+    Remark TEXT,
+    IsDel INTEGER NOT NULL DEFAULT 0,
+    AddUserID INTEGER, AddUserName TEXT, AddTime TEXT, UpdateUserID INTEGER, UpdateUserName TEXT, UpdateTime TEXT
+);
+
+CREATE TABLE BUS_SALEORDERDETAIL (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FNo TEXT NOT NULL,
+    BillType TEXT NOT NULL,
+    GoodsID INTEGER NOT NULL DEFAULT 0,
+    GoodsNo TEXT, GoodsName TEXT, Barcode TEXT, ItemNo TEXT, Materials TEXT, FModel TEXT, Specifications TEXT, FVersion TEXT,
+    GoodsTypeID INTEGER NOT NULL DEFAULT 0, GoodsTypeName TEXT,
+    SerialNumberID INTEGER NOT NULL DEFAULT 0, SerialNumberName TEXT,
+    UnitID INTEGER NOT NULL DEFAULT 0, UnitName TEXT,
+    OriginID INTEGER NOT NULL DEFAULT 0, OriginName TEXT,
+    ColorID INTEGER NOT NULL DEFAULT 0, ColorName TEXT,
+    BrandID INTEGER NOT NULL DEFAULT 0, BrandName TEXT,
+    QualityID INTEGER NOT NULL DEFAULT 0, QualityName TEXT,
+    StockID INTEGER NOT NULL DEFAULT 0, StockName TEXT,
+    SaleGoodsTypeID INTEGER NOT NULL DEFAULT 0, SaleGoodsTypeText TEXT,
+    SourceBillDetailID INTEGER NOT NULL DEFAULT 0,
+    Quantity NUMERIC NOT NULL DEFAULT 0,
+    SinglePrice NUMERIC NOT NULL DEFAULT 0,
+    FinalPrice NUMERIC NOT NULL DEFAULT 0,
+    PriceCount NUMERIC NOT NULL DEFAULT 0,
+    DiscountRate NUMERIC NOT NULL DEFAULT 0,
+    SaleOutReferPrice NUMERIC NOT NULL DEFAULT 0,
+    OutStockProcess INTEGER NOT NULL DEFAULT 0,
+    OutStockProcessText TEXT,
+    OutStockQuantity NUMERIC NOT NULL DEFAULT 0,
+    Remark TEXT,
+    IsDel INTEGER NOT NULL DEFAULT 0
+);
+
+-- 费用及其已付款；V_SaleCost 与 V_PurchaseCost 字段相同
+CREATE VIEW V_PurchaseCost AS
+SELECT c.*, IFNULL((SELECT SUM(p.ActMoney) FROM PayCost p WHERE p.CostID = c.ID AND p.IsDel = 0), 0) AS HavePayMoney
+FROM PurchaseCost c WHERE c.BillType = 'PurchaseCostBill' AND c.IsDel = 0;
+
+CREATE VIEW V_SaleCost AS
+SELECT c.*, IFNULL((SELECT SUM(p.ActMoney) FROM PayCost p WHERE p.CostID = c.ID AND p.IsDel = 0), 0) AS HavePayMoney
+FROM PurchaseCost c WHERE c.BillType = 'SaleCost' AND c.IsDel = 0;
+
+CREATE VIEW V_PurchaseOrder AS
+SELECT * FROM PurchaseOrder WHERE IsDel = 0;
+
+CREATE VIEW V_PurchaseOrderDetail AS
+SELECT d.ID, d.FNo, d.GoodsID, g.FNo AS GoodsNo, g.FName AS GoodsName, g.Barcode, g.UnitName,
+    d.PurchaseGoodsTypeText, d.Quantity, d.SinglePrice, d.PriceCount, d.Remark
+FROM PurchaseOrderDetail d JOIN Goods g ON g.ID = d.GoodsID WHERE d.IsDel = 0;
+
+CREATE VIEW V_PurchaseInStock AS
+SELECT s.ID, s.FNo, s.ActDate, s.StockID, s.StockName, s.ActPsnID, s.ActPsnName, s.Remark, s.PurchaseOrderID,
+    o.FNo AS PurchaseOrderNo, o.ProviderID, o.ProviderName
+FROM PurchaseInStock s JOIN PurchaseOrder o ON o.ID = s.PurchaseOrderID WHERE s.IsDel = 0;
+
+-- 入库明细（FNo 为入库单号）
+CREATE VIEW VV_PurchaseInStockDetail AS
+SELECT d.ID, d.FNo, d.PurchaseOrderDetailID, d.GoodsID, g.FNo AS GoodsNo, g.FName AS GoodsName, g.Barcode, g.BrandName, g.ItemNo,
+    g.Materials, g.FModel, g.Specifications, g.FVersion, g.SerialNumberID, g.SerialNumberName, g.UnitID, g.UnitName,
+    g.OriginID, g.OriginText AS OriginName, g.ColorID, g.ColorName, g.GoodsTypeID, g.GoodsTypeName,
+    d.PurchaseGoodsTypeID, d.PurchaseGoodsTypeText, d.QualityID, d.QualityName, d.PriceCount, d.Quantity, d.Remark
+FROM PurchaseInStockDetail d JOIN Goods g ON g.ID = d.GoodsID WHERE d.IsDel = 0;
+
+-- 进货退货所退的入库明细（FNo 为退货单号，ID 为入库明细的 ID，In* 与 Quantity 为入库明细的值）
+CREATE VIEW V_PurchaseInStockDetail AS
+SELECT r.FNo, v.ID, v.GoodsID, v.GoodsNo, v.GoodsName, v.Barcode, v.BrandName, v.ItemNo, v.Materials, v.FModel, v.Specifications,
+    v.FVersion, v.SerialNumberID, v.SerialNumberName, v.UnitID, v.UnitName, v.OriginID, v.OriginName, v.ColorID, v.ColorName,
+    v.GoodsTypeID, v.GoodsTypeName, v.PurchaseGoodsTypeID, v.PurchaseGoodsTypeText,
+    v.QualityID AS InQualityID, v.QualityName AS InQualityName, v.PriceCount AS InPriceCount, v.Quantity AS InQuantity, v.Quantity
+FROM BUS_SALEORDERDETAIL r JOIN VV_PurchaseInStockDetail v ON v.ID = r.SourceBillDetailID
+WHERE r.BillType = 'PurchaseReturn' AND r.IsDel = 0;
+
+CREATE VIEW V_PurchaseReturn AS
+SELECT h.ID, h.FNo, h.ActDate, h.MemberID AS ProviderID, h.MemberName AS ProviderName, h.ActPsnID, h.ActPsnName,
+    h.SourceBillID, s.FNo AS InStockNo, s.PurchaseOrderID, s.PurchaseOrderNo, h.FinalMoney, h.Remark
+FROM BUS_SALEORDER h LEFT JOIN V_PurchaseInStock s ON s.ID = h.SourceBillID
+WHERE h.BillType = 'PurchaseReturn' AND h.IsDel = 0;
+
+CREATE VIEW V_PurchaseReturnDetail AS
+SELECT * FROM BUS_SALEORDERDETAIL WHERE BillType = 'PurchaseReturn' AND IsDel = 0;
+
+-- 进货窗口的默认对象（如默认退货人），每种窗口（FormType 为其类型全名）一个
+CREATE TABLE Sys_DefaultObject (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FormType TEXT NOT NULL UNIQUE,
+    ObjectID INTEGER NOT NULL
+);
+
+-- 演示数据：一张进货单及其入库单
+INSERT INTO PurchaseOrder (FNo, ActDate, ProviderID, ProviderName, ActPsnID, ActPsnName, PriceAmount, AddUserID, AddUserName, AddTime, UpdateUserID, UpdateUserName, UpdateTime)
+VALUES ('202401010001', '2024-01-01 00:00:00', 1, '广州服装厂', 2, '张三', 600, 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00');
+INSERT INTO PurchaseOrderDetail (FNo, GoodsID, PurchaseGoodsTypeID, PurchaseGoodsTypeText, Quantity, SinglePrice, PriceCount)
+VALUES ('202401010001', 1, 1, '正常进货', 20, 30, 600);
+INSERT INTO PurchaseInStock (FNo, ActDate, PurchaseOrderID, StockID, StockName, ActPsnID, ActPsnName, AddUserID, AddUserName, AddTime, UpdateUserID, UpdateUserName, UpdateTime)
+VALUES ('202401020001', '2024-01-02 00:00:00', 1, 1, '总仓', 2, '张三', 1, 'admin', '2024-01-02 00:00:00', 1, 'admin', '2024-01-02 00:00:00');
+INSERT INTO PurchaseInStockDetail (FNo, PurchaseOrderDetailID, GoodsID, PurchaseGoodsTypeID, PurchaseGoodsTypeText, QualityID, QualityName, Quantity, PriceCount)
+VALUES ('202401020001', 1, 1, 1, '正常进货', 1, '正常', 20, 600);

@@ -15,7 +15,13 @@ namespace VELRODEX.BLL
         /// <summary>
         /// 各类型的取值（FValue）存放在哪些表的哪些列（"表.列"）；新增这样的表时在此登记
         /// </summary>
-        public static readonly Dictionary<CommonDataTypes, List<string>> UsedIn = new Dictionary<CommonDataTypes, List<string>>();
+        public static readonly Dictionary<CommonDataTypes, List<string>> UsedIn = new Dictionary<CommonDataTypes, List<string>>
+        {
+            { CommonDataTypes.PurchaseCostType, new List<string> { "V_PurchaseCost.PurchaseCostTypeID" } },
+            { CommonDataTypes.SaleCostType, new List<string> { "V_SaleCost.PurchaseCostTypeID" } },
+            { CommonDataTypes.PayMonth, new List<string> { "PayCost.PayTypeID" } },
+            { CommonDataTypes.GoodsQuality, new List<string> { "PurchaseInStockDetail.QualityID" } },
+        };
 
         private readonly CommonDataTypes _type;
 

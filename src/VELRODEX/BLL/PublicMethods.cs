@@ -1,6 +1,7 @@
 using System;
 using System.Data.Common;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using VELRODEX.Core;
 using VELRODEX.Core.ControlLib;
@@ -93,6 +94,27 @@ namespace VELRODEX.BLL
                 DBHelper.CreateCommand("update " + table + " set IsDel=1,UpdateUserID=@p0,UpdateUserName=@p1,UpdateTime=@p2 where ID=@p3",
                     userID, userName, DateTime.Now, id)
             });
+        }
+
+        /// <summary>
+        /// 把表中满足条件的记录标为已删除的命令；where 不带 where 关键字
+        /// </summary>
+        public static DbCommand SetDataIsDelCommand(DBTables table, string where)
+        {
+            return DBHelper.CreateCommand("update " + table + " set IsDel=1 where " + where);
+        }
+
+        /// <summary>
+        /// 一种单据的新单号：单据类型名称中的大写字母、当天日期 yyyyMMdd 和该表该类型当天的四位流水号，
+        /// 如进货退货 PR202401310001；同一张表中各类单据的单号不会相同
+        /// </summary>
+        public static string GetNewNo(DBTables table, BillTypes billType)
+        {
+            string prefix = new string(billType.ToString().Where(char.IsUpper).ToArray()) + DateTime.Today.ToString("yyyyMMdd");
+            object max = DBHelper.Scalar("select max(FNo) from " + table + " where BillType=@p0 and FNo glob @p1",
+                billType.ToString(), prefix + "[0-9][0-9][0-9][0-9]");
+            int next = max == null || max == DBNull.Value ? 1 : int.Parse(max.ToString().Substring(prefix.Length)) + 1;
+            return prefix + next.ToString("0000");
         }
 
         /// <summary>

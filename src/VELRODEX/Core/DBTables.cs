@@ -28,6 +28,7 @@ namespace VELRODEX.Core
         public static readonly DBTables StockOperateOrder = new DBTables("StockOperateOrder");
         public static readonly DBTables PurchaseCost = new DBTables("PurchaseCost");
         public static readonly DBTables SaleCost = PurchaseCost;
+        public static readonly DBTables PayCost = new DBTables("PayCost");
         public static readonly DBTables BUS_SALEORDER = new DBTables("BUS_SALEORDER");
         public static readonly DBTables BUS_SALEORDERDETAIL = new DBTables("BUS_SALEORDERDETAIL");
         public static readonly DBTables PaySaleOrder = new DBTables("PaySaleOrder");

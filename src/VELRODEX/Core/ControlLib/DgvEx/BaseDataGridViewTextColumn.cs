@@ -21,6 +21,30 @@ namespace VELRODEX.Core.ControlLib.DgvEx
         public TextType TextType { get; set; } = TextType.None;
 
         /// <summary>
+        /// 第 rowIndex 行的单元格是否有有效值：不为空、不是 InitValue 所给的占位值，数值类型的列须为数字
+        /// </summary>
+        public bool ValueIsEffect(int rowIndex)
+        {
+            object value = DataGridView.Rows[rowIndex].Cells[Index].Value;
+            string text = value == null || value == DBNull.Value ? "" : Convert.ToString(value, CultureInfo.InvariantCulture).Trim();
+            if (text == "" || text == Convert.ToString(InitValue))
+                return false;
+            switch (TextType)
+            {
+                case TextType.Integer:
+                case TextType.Numeric:
+                case TextType.Double:
+                case TextType.Decimal:
+                case TextType.Decimal2:
+                case TextType.Number2Decimal:
+                case TextType.Money:
+                    return decimal.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out _);
+                default:
+                    return true;
+            }
+        }
+
+        /// <summary>
         /// 按 TextType 格式化；不能转换的值原样显示
         /// </summary>
         public static string Format(object value, TextType textType)

@@ -112,6 +112,21 @@ namespace VELRODEX.Core.ControlLib.DgvEx
             return row < 0 ? 0 : Convert.ToInt32(Rows[row].Cells[UniqueColumn.Index].Value);
         }
 
+        /// <summary>
+        /// 第一个与前面某行 UniqueColumn 的值相同的行的索引，没有重复时为 -1；空值和 -100 不计
+        /// </summary>
+        public int HaveRepeatRow()
+        {
+            var seen = new HashSet<string>();
+            for (int i = 0; i < Rows.Count; i++)
+            {
+                string value = Convert.ToString(Rows[i].Cells[UniqueColumn.Index].Value);
+                if (value != "" && value != "-100" && !seen.Add(value))
+                    return i;
+            }
+            return -1;
+        }
+
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             TextType type = TextTypeOf(Columns[e.ColumnIndex]);
