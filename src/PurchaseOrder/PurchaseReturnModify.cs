@@ -392,7 +392,7 @@ namespace DRADELIN.PurchaseOrder
                 this.dgvList.Rows[i].Cells[cQuantity.Name].Value = modelDetail[i].Quantity;
                 // An empty bill number is passed here. The edit path passes its own bill number
                 // instead.
-                this.dgvList.Rows[i].Cells[cHaveReturnQuantity.Name].Value = bll2.GetPurchaseHaveReturnQuantity(modelDetail[i].PurchaseOrderDetailID, "");
+                this.dgvList.Rows[i].Cells[cHaveReturnQuantity.Name].Value = bll2.GetPurchaseHaveReturnQuantity(modelDetail[i].ID, "");
                 // Starting at 0 keeps every row unavailable until a quantity is entered.
                 this.dgvList.Rows[i].Cells[cReturnQuantity.Name].Value = 0;
             }
