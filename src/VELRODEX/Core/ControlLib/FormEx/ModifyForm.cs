@@ -29,13 +29,13 @@ namespace VELRODEX.Core.ControlLib.FormEx
         }
 
         /// <summary>
-        /// 记录不存在时提示并关闭窗体；在构造中调用时，窗体在显示时关闭
+        /// 记录不存在时提示并关闭窗体；在构造中调用时（消息框已为窗体建了句柄），窗体在显示后关闭
         /// </summary>
         protected void NoDataAndClose()
         {
             ShowErrorMsg("数据不存在或已被删除！");
             if (IsHandleCreated)
-                Close();
+                BeginInvoke(new MethodInvoker(Close));
             else
                 Load += (s, e) => BeginInvoke(new MethodInvoker(Close));
         }
