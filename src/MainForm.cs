@@ -34,6 +34,9 @@ namespace DRADELIN
                 , Item("会员账户", () => OpenWindow(new Member.AccountList()))
 #endif
                 );
+            AddMenu("仓储",
+                Item("领用单", () => OpenWindow(new StockManage.OperateRequstList())),
+                Item("领用出库", () => OpenWindow(new StockManage.OperateRequstList(1))));
             AddMenu("系统",
                 Item("数据库设置", () => OpenWindow(new SystemSet.DataBaseSetting())),
                 Item("默认销售业务员", () => OpenDailog(new SystemSet.DefaultPsn(PsnWorkTypes.销售业务员))),

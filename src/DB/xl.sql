@@ -281,3 +281,67 @@ INSERT INTO Goods (FNo, FName, Barcode, ItemNo, GoodsTypeID, GoodsTypeName, Bran
 INSERT INTO Providers (FNo, FName, LinkMan, Tel, Phone, Address, AddUserID, AddUserName, AddTime, UpdateUserID, UpdateUserName, UpdateTime) VALUES
 ('P0001', '广州服装厂', '王经理', '020-12345678', '13800000001', '广州市白云区', 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'),
 ('P0002', '东莞鞋业', '陈经理', '0769-1234567', '13800000002', '东莞市', 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00');
+
+-- 领用单（issue 6）：BillType 为 BillTypes 的名称；OutStockProcess 为 Processes 的值（0 未完成、1 部分完成、2 已完成），
+-- 文字随之保存；归还状态、取消归还为列表显示的文字
+CREATE TABLE StockOperateOrder (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FNo TEXT NOT NULL,
+    BillType TEXT NOT NULL,
+    ActDate TEXT,
+    ActPsnID INTEGER NOT NULL DEFAULT 0,
+    ActPsnName TEXT NOT NULL DEFAULT '',
+    MemberID INTEGER NOT NULL DEFAULT 0,
+    MemberNo TEXT NOT NULL DEFAULT '',
+    MemberName TEXT NOT NULL DEFAULT '',
+    OutStockProcess INTEGER NOT NULL DEFAULT 0,
+    OutStockProcessText TEXT NOT NULL DEFAULT '',
+    RequstReturnProcessText TEXT NOT NULL DEFAULT '',
+    ReturnCancel TEXT NOT NULL DEFAULT '',
+    Remark TEXT NOT NULL DEFAULT '',
+    IsDel INTEGER NOT NULL DEFAULT 0,
+    AddUserID INTEGER,
+    AddUserName TEXT,
+    AddTime TEXT,
+    UpdateUserID INTEGER,
+    UpdateUserName TEXT,
+    UpdateTime TEXT
+);
+
+-- 领用单明细：OutQuantity 为已出库数量，OutStockProcess 由它和领用数量 Quantity 得出
+CREATE TABLE StockOperateOrderDetail (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    OrderID INTEGER NOT NULL REFERENCES StockOperateOrder(ID),
+    GoodsID INTEGER NOT NULL,
+    GoodsNo TEXT NOT NULL DEFAULT '',
+    GoodsName TEXT NOT NULL DEFAULT '',
+    UnitName TEXT NOT NULL DEFAULT '',
+    Quantity REAL NOT NULL DEFAULT 0,
+    OutQuantity REAL NOT NULL DEFAULT 0,
+    OutStockProcess INTEGER NOT NULL DEFAULT 0,
+    OutStockProcessText TEXT NOT NULL DEFAULT '',
+    Remark TEXT NOT NULL DEFAULT ''
+);
+
+-- 领用出库单及其明细：每次出库一张，明细为各行本次出库的数量
+CREATE TABLE StockOperateOut (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FNo TEXT NOT NULL,
+    ActDate TEXT,
+    OrderID INTEGER NOT NULL REFERENCES StockOperateOrder(ID),
+    OrderNo TEXT NOT NULL DEFAULT '',
+    Remark TEXT NOT NULL DEFAULT '',
+    AddUserID INTEGER,
+    AddUserName TEXT,
+    AddTime TEXT
+);
+
+CREATE TABLE StockOperateOutDetail (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    OutID INTEGER NOT NULL REFERENCES StockOperateOut(ID),
+    OrderDetailID INTEGER NOT NULL REFERENCES StockOperateOrderDetail(ID),
+    GoodsID INTEGER NOT NULL,
+    GoodsNo TEXT NOT NULL DEFAULT '',
+    GoodsName TEXT NOT NULL DEFAULT '',
+    Quantity REAL NOT NULL DEFAULT 0
+);

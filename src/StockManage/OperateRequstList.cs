@@ -167,7 +167,6 @@ namespace DRADELIN.StockManage
         /// </summary>
         void OpenModifyWindow()
         {
-            if (dgvList.GetSelectedRow() > -1)
             {
                 GlobalData.MainForm.OpenWindow(new OperateRequstModify());
             }

@@ -76,6 +76,41 @@ namespace VELRODEX.BLL
         }
 
         /// <summary>
+        /// 在一个事务中插入单据头，再用它的新 ID 生成并执行其余命令（明细等）；成功时 Message 为新 ID
+        /// </summary>
+        public static ExecuteInfo InsertBill(DbCommand header, Func<int, OleDbCommandList> rest)
+        {
+            var info = new ExecuteInfo();
+            try
+            {
+                using (var con = DBHelper.Open())
+                using (DbTransaction tran = con.BeginTransaction())
+                {
+                    header.Connection = con;
+                    header.Transaction = tran;
+                    header.ExecuteNonQuery();
+                    header.CommandText = "select last_insert_rowid()";
+                    header.Parameters.Clear();
+                    int id = Convert.ToInt32(header.ExecuteScalar());
+                    foreach (DbCommand cmd in rest(id))
+                    {
+                        cmd.Connection = con;
+                        cmd.Transaction = tran;
+                        cmd.ExecuteNonQuery();
+                    }
+                    tran.Commit();
+                    info.Message = id.ToString();
+                }
+                info.IsSuccessed = true;
+            }
+            catch (Exception ex)
+            {
+                info.Message = ex.Message;
+            }
+            return info;
+        }
+
+        /// <summary>
         /// 删除表中满足条件的记录的命令；where 不带 where 关键字
         /// </summary>
         public static DbCommand DeleteDataCommand(DBTables table, string where)

@@ -26,6 +26,7 @@ namespace VELRODEX.Core
         public static readonly DBTables Detail_MemAccount = new DBTables("Detail_MemAccount");
         public static readonly DBTables Picture = new DBTables("Picture");
         public static readonly DBTables StockOperateOrder = new DBTables("StockOperateOrder");
+        public static readonly DBTables StockOperateOut = new DBTables("StockOperateOut");
         public static readonly DBTables PurchaseCost = new DBTables("PurchaseCost");
         public static readonly DBTables SaleCost = PurchaseCost;
         public static readonly DBTables BUS_SALEORDER = new DBTables("BUS_SALEORDER");
