@@ -194,7 +194,7 @@ namespace DRADELIN.InOutStock
             dgvDetail.Columns.Add("cThisQuantity", "本次出库数量");
             foreach (DataGridViewColumn c in dgvDetail.Columns)
                 c.ReadOnly = c.Name != "cThisQuantity";
-            ClientSize = new Size(700, 400);
+            ClientSize = new Size(760, 400);
             Controls.Add(dgvDetail);
             Controls.Add(panelMain);
             Controls.Add(panel1);

@@ -90,8 +90,8 @@ namespace DRADELIN.Tests
         private static void ClickNo(OperateRequstList list, int row)
         {
             var grid = Get<BossDataGridView>(list, "dgvList");
-            grid.Rows[row].Selected = true;
-            Call(list, "dgvList_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["cNo"].Index, row));
+            grid.ClearSelection();
+            Call(grid, "OnCellClick", new DataGridViewCellEventArgs(grid.Columns["cNo"].Index, row));
         }
 
         private static object Order(string column, string no)
@@ -150,8 +150,8 @@ namespace DRADELIN.Tests
 
         private static string[] Lines(string no, string column)
         {
-            return Enumerable.Range(0, 9).Select(i => Convert.ToString(Scalar("select " + column + " from StockOperateOrderDetail where OrderID="
-                + "(select ID from StockOperateOrder where FNo=@p0) order by ID limit 1 offset " + i, no))).Where(v => v != "").ToArray();
+            return Convert.ToString(Scalar("select group_concat(" + column + ") from (select " + column + " from StockOperateOrderDetail where OrderID="
+                + "(select ID from StockOperateOrder where FNo=@p0) order by ID)", no)).Split(',');
         }
 
         private static void Issue(OperateRequstOutModify f, params string[] quantities)
@@ -178,7 +178,7 @@ namespace DRADELIN.Tests
             Issue(f, "1", "0");
             Opens<OperateRequstInfo>(() => Click(f, "butOk"));
             Assert.Equal(new object[] { 1L, "部分完成" }, new[] { Order("OutStockProcess", no), Order("OutStockProcessText", no) });
-            Assert.Equal(new[] { "1", "0" }, Lines(no, "OutQuantity"));
+            Assert.Equal(new[] { "1.0", "0.0" }, Lines(no, "OutQuantity"));
             Assert.Equal(new[] { "部分完成", "未完成" }, Lines(no, "OutStockProcessText"));
             Assert.Equal(new[] { "部分完成" }, Column(list, "cOutStockProcessText"));
 
@@ -187,7 +187,7 @@ namespace DRADELIN.Tests
             Assert.Equal(new[] { "2", "1" }, Get<DataGridView>(f, "dgvDetail").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["cThisQuantity"].Value)));
             Opens<OperateRequstInfo>(() => Click(f, "butOk"));
             Assert.Equal(new object[] { 2L, "已完成" }, new[] { Order("OutStockProcess", no), Order("OutStockProcessText", no) });
-            Assert.Equal(new[] { "3", "1" }, Lines(no, "OutQuantity"));
+            Assert.Equal(new[] { "3.0", "1.0" }, Lines(no, "OutQuantity"));
             Assert.Equal(new[] { "已完成", "已完成" }, Lines(no, "OutStockProcessText"));
             Assert.Equal(2L, Scalar("select count(*) from StockOperateOut"));
             Assert.Equal(4.0, Scalar("select sum(Quantity) from StockOperateOutDetail"));

@@ -112,6 +112,16 @@ namespace VELRODEX.Core.ControlLib.DgvEx
             return row < 0 ? 0 : Convert.ToInt32(Rows[row].Cells[UniqueColumn.Index].Value);
         }
 
+        /// <summary>
+        /// Mono 在选中所点的行之前就发出 CellClick；先选中该行，处理程序中的 GetSelectedRow 才是所点的行
+        /// </summary>
+        protected override void OnCellClick(DataGridViewCellEventArgs e)
+        {
+            if (SelectionMode == DataGridViewSelectionMode.FullRowSelect && e.RowIndex > -1 && e.RowIndex < Rows.Count && !Rows[e.RowIndex].Selected)
+                Rows[e.RowIndex].Selected = true;
+            base.OnCellClick(e);
+        }
+
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             TextType type = TextTypeOf(Columns[e.ColumnIndex]);
