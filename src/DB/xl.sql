@@ -507,3 +507,67 @@ INSERT INTO PurchaseInStock (FNo, ActDate, PurchaseOrderID, StockID, StockName, 
 VALUES ('202401020001', '2024-01-02 00:00:00', 1, 1, '总仓', 2, '张三', 1, 'admin', '2024-01-02 00:00:00', 1, 'admin', '2024-01-02 00:00:00');
 INSERT INTO PurchaseInStockDetail (FNo, PurchaseOrderDetailID, GoodsID, PurchaseGoodsTypeID, PurchaseGoodsTypeText, QualityID, QualityName, Quantity, PriceCount)
 VALUES ('202401020001', 1, 1, 1, '正常进货', 1, '正常', 20, 600);
+
+-- 领用单（issue 6）：BillType 为 BillTypes 的名称；OutStockProcess 为 Processes 的值（0 未完成、1 部分完成、2 已完成），
+-- 文字随之保存；归还状态、取消归还为列表显示的文字
+CREATE TABLE StockOperateOrder (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FNo TEXT NOT NULL,
+    BillType TEXT NOT NULL,
+    ActDate TEXT,
+    ActPsnID INTEGER NOT NULL DEFAULT 0,
+    ActPsnName TEXT NOT NULL DEFAULT '',
+    MemberID INTEGER NOT NULL DEFAULT 0,
+    MemberNo TEXT NOT NULL DEFAULT '',
+    MemberName TEXT NOT NULL DEFAULT '',
+    OutStockProcess INTEGER NOT NULL DEFAULT 0,
+    OutStockProcessText TEXT NOT NULL DEFAULT '',
+    RequstReturnProcessText TEXT NOT NULL DEFAULT '',
+    ReturnCancel TEXT NOT NULL DEFAULT '',
+    Remark TEXT NOT NULL DEFAULT '',
+    IsDel INTEGER NOT NULL DEFAULT 0,
+    AddUserID INTEGER,
+    AddUserName TEXT,
+    AddTime TEXT,
+    UpdateUserID INTEGER,
+    UpdateUserName TEXT,
+    UpdateTime TEXT
+);
+
+-- 领用单明细：OutQuantity 为已出库数量，OutStockProcess 由它和领用数量 Quantity 得出
+CREATE TABLE StockOperateOrderDetail (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    OrderID INTEGER NOT NULL REFERENCES StockOperateOrder(ID),
+    GoodsID INTEGER NOT NULL,
+    GoodsNo TEXT NOT NULL DEFAULT '',
+    GoodsName TEXT NOT NULL DEFAULT '',
+    UnitName TEXT NOT NULL DEFAULT '',
+    Quantity REAL NOT NULL DEFAULT 0,
+    OutQuantity REAL NOT NULL DEFAULT 0,
+    OutStockProcess INTEGER NOT NULL DEFAULT 0,
+    OutStockProcessText TEXT NOT NULL DEFAULT '',
+    Remark TEXT NOT NULL DEFAULT ''
+);
+
+-- 领用出库单及其明细：每次出库一张，明细为各行本次出库的数量
+CREATE TABLE StockOperateOut (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FNo TEXT NOT NULL,
+    ActDate TEXT,
+    OrderID INTEGER NOT NULL REFERENCES StockOperateOrder(ID),
+    OrderNo TEXT NOT NULL DEFAULT '',
+    Remark TEXT NOT NULL DEFAULT '',
+    AddUserID INTEGER,
+    AddUserName TEXT,
+    AddTime TEXT
+);
+
+CREATE TABLE StockOperateOutDetail (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    OutID INTEGER NOT NULL REFERENCES StockOperateOut(ID),
+    OrderDetailID INTEGER NOT NULL REFERENCES StockOperateOrderDetail(ID),
+    GoodsID INTEGER NOT NULL,
+    GoodsNo TEXT NOT NULL DEFAULT '',
+    GoodsName TEXT NOT NULL DEFAULT '',
+    Quantity REAL NOT NULL DEFAULT 0
+);

@@ -148,6 +148,16 @@ namespace VELRODEX.Core.ControlLib.DgvEx
             return -1;
         }
 
+        /// <summary>
+        /// Mono 在选中所点的行之前就发出 CellClick；先选中该行，处理程序中的 GetSelectedRow 才是所点的行
+        /// </summary>
+        protected override void OnCellClick(DataGridViewCellEventArgs e)
+        {
+            if (SelectionMode == DataGridViewSelectionMode.FullRowSelect && e.RowIndex > -1 && e.RowIndex < Rows.Count && !Rows[e.RowIndex].Selected)
+                Rows[e.RowIndex].Selected = true;
+            base.OnCellClick(e);
+        }
+
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             TextType type = TextTypeOf(Columns[e.ColumnIndex]);
