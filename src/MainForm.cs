@@ -26,8 +26,8 @@ namespace DRADELIN
             Controls.Add(_menu);
 
             AddMenu("基础资料",
-                CommonDataMenu("公共数据", t => OpenDailog(new CommonData.Modify(t))),
-                CommonDataMenu("公共数据(带编号)", t => OpenDailog(new CommonData.ModifyWithNo(t))));
+                CommonDataMenu("公共数据", (t, id) => OpenDailog(id > 0 ? new CommonData.Modify(t, id) : new CommonData.Modify(t))),
+                CommonDataMenu("公共数据(带编号)", (t, id) => OpenDailog(id > 0 ? new CommonData.ModifyWithNo(t, id) : new CommonData.ModifyWithNo(t))));
             AddMenu("会员",
                 Item("会员列表", () => OpenWindow(new Member.List()))
 #if ACCOUNTLIST
@@ -44,13 +44,21 @@ namespace DRADELIN
         }
 
         /// <summary>
-        /// 每种公共数据一项
+        /// 每种公共数据一项：先选一条（或新增，ID 为 0），再打开编辑窗口
         /// </summary>
-        private static ToolStripMenuItem CommonDataMenu(string text, Action<CommonDataTypes> open)
+        private static ToolStripMenuItem CommonDataMenu(string text, Action<CommonDataTypes, int> open)
         {
             var menu = new ToolStripMenuItem(text);
             foreach (CommonDataTypes t in Enum.GetValues(typeof(CommonDataTypes)))
-                menu.DropDownItems.Add(Item(GetCommonDataTypeBLL.GetBLLByName(t).GetRemark(), () => open(t)));
+            {
+                string name = GetCommonDataTypeBLL.GetBLLByName(t).GetRemark();
+                menu.DropDownItems.Add(Item(name, () =>
+                {
+                    int id = SelectRecord.Pick(name, DBTables.CommonData, "DataType=@p0 and IsDel=0", new object[] { t.ToString() }, "RIndex", true);
+                    if (id > -1)
+                        open(t, id);
+                }));
+            }
             return menu;
         }
 

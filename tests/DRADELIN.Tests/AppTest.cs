@@ -46,6 +46,13 @@ namespace DRADELIN.Tests
             File.Copy(Path.Combine(Base, "DB", "xl.mdb"), DbPath);
             File.WriteAllText(LoginXml, SavedXml.Replace("<dbPath></dbPath>", "<dbPath>" + DbPath + "</dbPath>"));
             SystemConfig.DataBase = new DBInfo(DbPath, SystemConfig.SoftName, "");
+            SystemConfig.GoodsPicturePath = Dir + @"\GoodsPicture\";
+            SystemConfig.PsnPicturePath = Dir + @"\PsnPicture\";
+            foreach (string f in new[] { "GoodsPicture/DefalutGoods.jpg", "PsnPicture/DefalutPsn.png" })
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(Dir, f)));
+                File.Copy(Path.Combine(Base, f), Path.Combine(Dir, f));
+            }
             GlobalData.LoginUser = new LoginUser(1, 1, "0001", "123456", "管理员", "admin");
             Main = new MainForm();
         }
@@ -90,6 +97,37 @@ namespace DRADELIN.Tests
             try { action(); }
             finally { timer.Dispose(); }
             return texts;
+        }
+
+        /// <summary>
+        /// The main window's menu item at the given path, e.g. Menu("会员", "会员列表").
+        /// </summary>
+        protected ToolStripMenuItem Menu(params string[] path)
+        {
+            ToolStripItemCollection items = Main.MainMenuStrip.Items;
+            ToolStripMenuItem item = null;
+            foreach (string text in path)
+            {
+                item = items.OfType<ToolStripMenuItem>().First(i => i.Text == text);
+                items = item.DropDownItems;
+            }
+            return item;
+        }
+
+        /// <summary>
+        /// Handles the record picker the main menu opens: picks the row whose column has the value,
+        /// or presses 新增 when value is null.
+        /// </summary>
+        protected static void Pick(Form picker, string column, object value)
+        {
+            var grid = Get<DataGridView>(picker, "dgvList");
+            if (value == null)
+            {
+                Get<ToolStrip>(picker, "toptoolStrip").Items["butNew"].PerformClick();
+                return;
+            }
+            grid.Rows.Cast<DataGridViewRow>().First(r => Equals(Convert.ToString(r.Cells[column].Value), Convert.ToString(value))).Selected = true;
+            Get<ToolStrip>(picker, "toptoolStrip").Items["butOk"].PerformClick();
         }
 
         protected static T Get<T>(object o, string name)

@@ -22,13 +22,6 @@ namespace DRADELIN.Tests
 
         public PictureTests()
         {
-            SystemConfig.GoodsPicturePath = Dir + @"\GoodsPicture\";
-            SystemConfig.PsnPicturePath = Dir + @"\PsnPicture\";
-            foreach (string f in new[] { "GoodsPicture/DefalutGoods.jpg", "PsnPicture/DefalutPsn.png" })
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(Dir, f)));
-                File.Copy(Path.Combine(Base, f), Path.Combine(Dir, f));
-            }
             _upload = Path.Combine(Dir, "my.photo.png");
             using (var bmp = new Bitmap(20, 10))
                 bmp.Save(_upload, ImageFormat.Png);

@@ -21,6 +21,13 @@ namespace VELRODEX.BLL
             { CommonDataTypes.SaleCostType, new List<string> { "V_SaleCost.PurchaseCostTypeID" } },
             { CommonDataTypes.PayMonth, new List<string> { "PayCost.PayTypeID" } },
             { CommonDataTypes.GoodsQuality, new List<string> { "PurchaseInStockDetail.QualityID" } },
+            { CommonDataTypes.MemberType, new List<string> { "Members.MemberTypeID" } },
+            { CommonDataTypes.Unit, new List<string> { "Goods.UnitID" } },
+            { CommonDataTypes.GoodsType, new List<string> { "Goods.GoodsTypeID" } },
+            { CommonDataTypes.Brand, new List<string> { "Goods.BrandID" } },
+            { CommonDataTypes.Color, new List<string> { "Goods.ColorID" } },
+            { CommonDataTypes.Origin, new List<string> { "Goods.OriginID" } },
+            { CommonDataTypes.SerialNumber, new List<string> { "Goods.SerialNumberID" } },
         };
 
         private readonly CommonDataTypes _type;

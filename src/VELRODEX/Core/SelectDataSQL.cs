@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using VELRODEX.BLL;
 
 namespace VELRODEX.Core
@@ -19,6 +20,11 @@ namespace VELRODEX.Core
 
         public string OrderBy { get; set; }
 
+        /// <summary>
+        /// 条件中参数 @p0、@p1… 的值
+        /// </summary>
+        public object[] Values { get; set; } = new object[0];
+
         private string From()
         {
             string where = GetWhere == null ? "" : GetWhere();
@@ -27,7 +33,7 @@ namespace VELRODEX.Core
 
         public int GetCount()
         {
-            return System.Convert.ToInt32(DBHelper.Scalar("select count(*)" + From()));
+            return System.Convert.ToInt32(DBHelper.Scalar("select count(*)" + From(), Values));
         }
 
         /// <summary>
@@ -37,8 +43,10 @@ namespace VELRODEX.Core
         {
             string sql = "select *" + From() + (string.IsNullOrWhiteSpace(OrderBy) ? "" : " order by " + OrderBy);
             if (pageSize < 1)
-                return DBHelper.Query(sql);
-            return DBHelper.Query(sql + " limit @p0 offset @p1", pageSize, (pageIndex - 1) * pageSize);
+                return DBHelper.Query(sql, Values);
+            int n = Values.Length;
+            return DBHelper.Query(sql + " limit @p" + n + " offset @p" + (n + 1),
+                Values.Concat(new object[] { pageSize, (pageIndex - 1) * pageSize }).ToArray());
         }
     }
 }

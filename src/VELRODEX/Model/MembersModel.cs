@@ -33,6 +33,8 @@ namespace VELRODEX.Model
 
         public string Remark { get; set; }
 
+        public int PictureID { get; set; }
+
         public int IsDel { get; set; }
 
         public int AddUserID { get; set; }

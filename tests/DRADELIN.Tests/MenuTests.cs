@@ -1,0 +1,72 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DRADELIN.Global;
+using VELRODEX.Core.ControlLib.TextBoxEx;
+using Xunit;
+
+namespace DRADELIN.Tests
+{
+    /// <summary>
+    /// Windows reached from the main menu through the record picker, and the member window's buttons.
+    /// </summary>
+    public class MenuTests : AppTest
+    {
+        [Fact]
+        public void CommonDataEntriesOpenThePickedEntryOrANewOne()
+        {
+            var opened = new List<string>();
+            Run(Menu("基础资料", "公共数据", "计量单位").PerformClick, onDialog: f =>
+            {
+                if (f is SelectRecord)
+                    Pick(f, "FName", "件");
+                else
+                {
+                    opened.Add(Get<BossTextBox>(f, "tName").Text);
+                    f.Close();
+                }
+            });
+            Run(Menu("基础资料", "公共数据(带编号)", "付款方式").PerformClick, onDialog: f =>
+            {
+                if (f is SelectRecord)
+                {
+                    var grid = Get<DataGridView>(f, "dgvList");
+                    Assert.Equal(new[] { "现金", "银行卡" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FName"].Value.ToString()));
+                    Pick(f, "FName", null);
+                }
+                else
+                {
+                    opened.Add(Get<BossTextBox>(f, "tName").Text);
+                    f.Close();
+                }
+            });
+            Assert.Equal(new[] { "件", "" }, opened);
+        }
+
+        [Fact]
+        public void TheMemberWindowOpensThePhotoAndTheMembersRequisitionsOnlyForASavedMember()
+        {
+            Exec("insert into Members (FNo, FName) values ('M1', '王五')");
+            int id = System.Convert.ToInt32(Scalar("select ID from Members where FNo='M1'"));
+            var blank = new Member.Modify();
+            blank.Show();
+            Assert.False(Get<ToolStripButton>(blank, "butPicture").Visible);
+
+            var member = new Member.Modify(id);
+            member.Show();
+            var shown = new List<Form>();
+            Run(Get<ToolStripButton>(member, "butRequst").PerformClick, onDialog: f => { shown.Add(f); f.Close(); });
+            Assert.IsType<StockManage.OperateRequstList>(shown[0]);
+            Assert.Contains("MemberID=" + id, Get<QueryLib.UI.QOperateRequst>(shown[0], "qOperateRequst").GetWhere());
+
+            // The photo window hands back the ID of the picture it saved; the member keeps it.
+            Run(Get<ToolStripButton>(member, "butPicture").PerformClick, onDialog: f =>
+            {
+                Assert.IsType<Picture.ViewPicture>(f);
+                typeof(VELRODEX.Core.ControlLib.FormEx.ModifyForm).GetField("_ID", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(f, 7);
+                f.Close();
+            });
+            Assert.Equal(7L, Scalar("select PictureID from Members where ID=@p0", id));
+        }
+    }
+}
