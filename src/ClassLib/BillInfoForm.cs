@@ -50,6 +50,16 @@ namespace DRADELIN.ClassLib
             return "";
         }
 
+        /// <summary>
+        /// 去掉表头和表格，以便重新填写
+        /// </summary>
+        protected void ClearInfo()
+        {
+            foreach (Panel panel in new[] { panelHead, panelList })
+                while (panel.Controls.Count > 0)
+                    panel.Controls[0].Dispose();
+        }
+
         protected void AddField(string caption, object value)
         {
             panelHead.Controls.Add(new Label { Text = caption + "：", AutoSize = true, Margin = new Padding(3, 6, 3, 6) });

@@ -507,3 +507,164 @@ INSERT INTO PurchaseInStock (FNo, ActDate, PurchaseOrderID, StockID, StockName, 
 VALUES ('202401020001', '2024-01-02 00:00:00', 1, 1, '总仓', 2, '张三', 1, 'admin', '2024-01-02 00:00:00', 1, 'admin', '2024-01-02 00:00:00');
 INSERT INTO PurchaseInStockDetail (FNo, PurchaseOrderDetailID, GoodsID, PurchaseGoodsTypeID, PurchaseGoodsTypeText, QualityID, QualityName, Quantity, PriceCount)
 VALUES ('202401020001', 1, 1, 1, '正常进货', 1, '正常', 20, 600);
+
+-- 销售（issue 8）：销售单及明细为 BUS_SALEORDER/BUS_SALEORDERDETAIL 中 BillType='SaleOrder' 的行（明细按 FNo 属于单据）；
+-- 销售出库单及明细（明细的商品资料取自 Goods）；销售结账（付款）单及各付款方式的明细（PayTypeID 为 PayMonth 的 FValue）；
+-- 销售退货单及明细（明细按 FNo 属于单据，SaleOutStockDetailID 为所退的出库明细）
+CREATE TABLE SaleOutStock (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FNo TEXT NOT NULL,
+    ActDate TEXT,
+    SaleOrderID INTEGER NOT NULL,
+    StockID INTEGER NOT NULL DEFAULT 0,
+    StockName TEXT,
+    ActPsnID INTEGER NOT NULL DEFAULT 0,
+    ActPsnName TEXT,
+    Remark TEXT,
+    IsDel INTEGER NOT NULL DEFAULT 0,
+    AddUserID INTEGER, AddUserName TEXT, AddTime TEXT, UpdateUserID INTEGER, UpdateUserName TEXT, UpdateTime TEXT
+);
+
+CREATE TABLE SaleOutStockDetail (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FNo TEXT NOT NULL,
+    SaleOrderDetailID INTEGER NOT NULL DEFAULT 0,
+    GoodsID INTEGER NOT NULL,
+    SaleGoodsTypeID INTEGER NOT NULL DEFAULT 0,
+    SaleGoodsTypeText TEXT,
+    QualityID INTEGER NOT NULL DEFAULT 0,
+    QualityName TEXT,
+    Quantity NUMERIC NOT NULL DEFAULT 0,
+    SaleOutFinalPrice NUMERIC NOT NULL DEFAULT 0,
+    Remark TEXT,
+    IsDel INTEGER NOT NULL DEFAULT 0
+);
+
+-- AccountMinus 为账户扣款，ColMoney 为应收，PayMoneyAmount 为实收（不超过应收），PointsAmount 为原积分，ActPoints 为本次积分
+CREATE TABLE PaySaleOrder (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FNo TEXT NOT NULL,
+    SourceBillID INTEGER NOT NULL,
+    ActDate TEXT,
+    ActPsnID INTEGER NOT NULL DEFAULT 0,
+    ActPsnName TEXT,
+    MemberID INTEGER NOT NULL DEFAULT 0,
+    MemberNo TEXT, MemberName TEXT, MemberTypeID INTEGER NOT NULL DEFAULT 0, MemberTypeName TEXT,
+    AccountMinus NUMERIC NOT NULL DEFAULT 0,
+    AccountMoney NUMERIC NOT NULL DEFAULT 0,
+    ColMoney NUMERIC NOT NULL DEFAULT 0,
+    HavePayMoney NUMERIC NOT NULL DEFAULT 0,
+    OutStockMoney NUMERIC NOT NULL DEFAULT 0,
+    PayMoneyAmount NUMERIC NOT NULL DEFAULT 0,
+    PointsAmount NUMERIC NOT NULL DEFAULT 0,
+    ActPoints NUMERIC NOT NULL DEFAULT 0,
+    Remark TEXT,
+    IsDel INTEGER NOT NULL DEFAULT 0,
+    AddUserID INTEGER, AddUserName TEXT, AddTime TEXT, UpdateUserID INTEGER, UpdateUserName TEXT, UpdateTime TEXT
+);
+
+CREATE TABLE PaySaleOrderDetail (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FNo TEXT NOT NULL,
+    SaleOrderID INTEGER NOT NULL,
+    ActMoney NUMERIC NOT NULL DEFAULT 0,
+    PayTypeID INTEGER NOT NULL DEFAULT 0,
+    PayTypeText TEXT,
+    IsDel INTEGER NOT NULL DEFAULT 0
+);
+
+CREATE TABLE M_SaleOrderReturn (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FNo TEXT NOT NULL,
+    ActDate TEXT,
+    ActPsnID INTEGER NOT NULL DEFAULT 0,
+    ActPsnName TEXT,
+    SaleOrderID INTEGER NOT NULL DEFAULT 0, SaleOrderNo TEXT, SaleOrderActDate TEXT, SaleOrderActPoints NUMERIC NOT NULL DEFAULT 0,
+    SaleOrderActPsnID INTEGER NOT NULL DEFAULT 0, SaleOrderActPsnName TEXT,
+    MemberID INTEGER NOT NULL DEFAULT 0, MemberNo TEXT, MemberName TEXT,
+    SaleOutStockID INTEGER NOT NULL DEFAULT 0, SaleOutStockNo TEXT,
+    HavePayMoney NUMERIC NOT NULL DEFAULT 0,
+    InStockMoney NUMERIC NOT NULL DEFAULT 0,
+    MinusPoints NUMERIC NOT NULL DEFAULT 0,
+    OutStockMoney NUMERIC NOT NULL DEFAULT 0,
+    ShouldReturnMoney NUMERIC NOT NULL DEFAULT 0,
+    ReturnCash NUMERIC NOT NULL DEFAULT 0,
+    ReturnInAccountMoney NUMERIC NOT NULL DEFAULT 0,
+    ReturnMoney NUMERIC NOT NULL DEFAULT 0,
+    InStockProcess INTEGER NOT NULL DEFAULT 0,
+    InStockProcessText TEXT,
+    Remark TEXT,
+    IsDel INTEGER NOT NULL DEFAULT 0,
+    AddUserID INTEGER, AddUserName TEXT, AddTime TEXT, UpdateUserID INTEGER, UpdateUserName TEXT, UpdateTime TEXT
+);
+
+CREATE TABLE M_SaleOrderReturn_Detail (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FNo TEXT NOT NULL,
+    SaleOutStockDetailID INTEGER NOT NULL,
+    ReturnGoodsQualityID INTEGER NOT NULL DEFAULT 0,
+    ReturnGoodsQualityName TEXT,
+    ReturnQuantity NUMERIC NOT NULL DEFAULT 0,
+    ReturnMoneyCount NUMERIC NOT NULL DEFAULT 0,
+    InStockQuantity NUMERIC NOT NULL DEFAULT 0,
+    HaveReturnMoney NUMERIC NOT NULL DEFAULT 0,
+    InStockProcess INTEGER NOT NULL DEFAULT 0,
+    InStockProcessText TEXT,
+    Remark TEXT,
+    IsDel INTEGER NOT NULL DEFAULT 0
+);
+
+-- 销售退货单的单号取自此视图
+CREATE VIEW View_SaleOrderReturn AS
+SELECT * FROM M_SaleOrderReturn;
+
+-- HavePayMoney 为已收款（各结账单的实收之和）
+CREATE VIEW V_SaleOrder AS
+SELECT o.*, IFNULL((SELECT SUM(p.PayMoneyAmount) FROM PaySaleOrder p WHERE p.SourceBillID = o.ID AND p.IsDel = 0), 0) AS HavePayMoney
+FROM BUS_SALEORDER o WHERE o.BillType = 'SaleOrder' AND o.IsDel = 0;
+
+CREATE VIEW V_SaleOrderDetail AS
+SELECT * FROM BUS_SALEORDERDETAIL WHERE BillType = 'SaleOrder' AND IsDel = 0;
+
+-- 结账单；HavePayMoney 为该销售单其他结账单的实收之和
+CREATE VIEW V_PaySaleOrder AS
+SELECT p.ID, p.FNo, p.SourceBillID, p.ActDate, p.ActPsnID, p.ActPsnName, p.MemberID, p.MemberNo, p.MemberName, p.MemberTypeID,
+    p.MemberTypeName, p.AccountMinus, p.AccountMoney, p.ColMoney, p.PayMoneyAmount, p.PointsAmount, p.ActPoints, p.Remark,
+    p.UpdateUserName, p.UpdateTime, o.FNo AS SaleOrderNo, o.FinalMoney AS SaleOrderMoney, o.OutStockMoney,
+    IFNULL((SELECT SUM(q.PayMoneyAmount) FROM PaySaleOrder q WHERE q.SourceBillID = p.SourceBillID AND q.ID <> p.ID AND q.IsDel = 0), 0) AS HavePayMoney
+FROM PaySaleOrder p JOIN BUS_SALEORDER o ON o.ID = p.SourceBillID WHERE p.IsDel = 0;
+
+CREATE VIEW V_PaySaleOrderDetail AS
+SELECT * FROM PaySaleOrderDetail WHERE IsDel = 0;
+
+-- 出库单；SaleOutStockMoney 为出库金额（数量×售价之和）
+CREATE VIEW V_SaleOutStock AS
+SELECT s.ID, s.FNo, s.ActDate, s.ActPsnID, s.ActPsnName, s.StockID, s.StockName, s.Remark, s.SaleOrderID, o.FNo AS SaleOrderNo,
+    o.ActDate AS SaleDate, o.ActPsnID AS SaleOrderActPsnID, o.ActPsnName AS SaleOrderActPsnName, o.MemberID, o.MemberNo, o.MemberName,
+    o.HavePayMoney AS SaleOrderHavePayMoney,
+    IFNULL((SELECT SUM(d.Quantity * d.SaleOutFinalPrice) FROM SaleOutStockDetail d WHERE d.FNo = s.FNo AND d.IsDel = 0), 0) AS SaleOutStockMoney
+FROM SaleOutStock s JOIN V_SaleOrder o ON o.ID = s.SaleOrderID WHERE s.IsDel = 0;
+
+-- 出库明细（FNo 为出库单号）；Quantity 与 OutStockQuantity 都是该明细的出库数
+CREATE VIEW V_SaleOutStockDetail AS
+SELECT d.ID, d.FNo, d.SaleOrderDetailID, d.GoodsID, g.FNo AS GoodsNo, g.FName AS GoodsName, g.Barcode, g.BrandID, g.BrandName, g.ItemNo,
+    g.Materials, g.FModel, g.Specifications, g.FVersion, g.SerialNumberID, g.SerialNumberName, g.UnitID, g.UnitName,
+    g.OriginID, g.OriginText AS OriginName, g.ColorID, g.ColorName, g.GoodsTypeID, g.GoodsTypeName,
+    d.SaleGoodsTypeID, d.SaleGoodsTypeText, d.QualityID, d.QualityName, d.SaleOutFinalPrice, d.Quantity, d.Quantity AS OutStockQuantity,
+    IFNULL(d.Remark, '') AS Remark
+FROM SaleOutStockDetail d JOIN Goods g ON g.ID = d.GoodsID WHERE d.IsDel = 0;
+
+CREATE VIEW V_SaleReturn AS
+SELECT r.*, s.ActDate AS OutStockActDate, s.ActPsnID AS OutStockActPsnID, s.ActPsnName AS OutStockActPsnName
+FROM M_SaleOrderReturn r LEFT JOIN SaleOutStock s ON s.ID = r.SaleOutStockID WHERE r.IsDel = 0;
+
+-- 退货明细（FNo 为退货单号）；HaveReturnQuantity 为同一出库明细在其他退货单中已退的数量
+CREATE VIEW V_SaleReturnDetail AS
+SELECT r.ID, r.FNo, r.SaleOutStockDetailID, r.ReturnGoodsQualityID, r.ReturnGoodsQualityName, r.ReturnQuantity, r.ReturnMoneyCount,
+    r.InStockQuantity, IFNULL(r.Remark, '') AS Remark, v.GoodsID, v.GoodsNo, v.GoodsName, v.Barcode, v.BrandID, v.BrandName, v.ItemNo,
+    v.Materials, v.FModel, v.Specifications, v.FVersion, v.SerialNumberID, v.SerialNumberName, v.UnitID, v.UnitName, v.OriginID,
+    v.OriginName, v.ColorID, v.ColorName, v.GoodsTypeID, v.GoodsTypeName, v.SaleGoodsTypeID, v.SaleGoodsTypeText,
+    v.QualityID AS OutStockQualityID, v.QualityName AS OutStockQualityName, v.SaleOutFinalPrice AS SaleFinalPrice, v.OutStockQuantity,
+    IFNULL((SELECT SUM(o.ReturnQuantity) FROM M_SaleOrderReturn_Detail o JOIN M_SaleOrderReturn h ON h.FNo = o.FNo
+        WHERE o.SaleOutStockDetailID = r.SaleOutStockDetailID AND o.FNo <> r.FNo AND o.IsDel = 0 AND h.IsDel = 0), 0) AS HaveReturnQuantity
+FROM M_SaleOrderReturn_Detail r JOIN V_SaleOutStockDetail v ON v.ID = r.SaleOutStockDetailID WHERE r.IsDel = 0;

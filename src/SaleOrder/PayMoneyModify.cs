@@ -434,7 +434,7 @@ namespace DRADELIN.SaleOrder
             if (tsmPrintBillAfterPay.Checked)
             {
                 PayMoneyPrintSet print = new PayMoneyPrintSet(_ID);
-                print.Show(this as IWin32Window);
+                print.Show();
             }
 
             // Lets other open views refresh their payment data.

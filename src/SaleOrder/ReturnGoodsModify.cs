@@ -414,7 +414,7 @@ namespace DRADELIN.SaleOrder
 
                 this.SetWindowTitle(title);
 
-                _saleOutStockID = saleReturnModel.SaleOrderID;
+                _saleOutStockID = saleReturnModel.SaleOutStockID;
 
                 this.datActDate.Value = saleReturnModel.ActDate.Value;
                 this.cbActPsn.SelectItemAtModifyInfo(saleReturnModel.ActPsnID, saleReturnModel.ActPsnName);
@@ -485,12 +485,12 @@ namespace DRADELIN.SaleOrder
                         this.dgvList.Rows[i].Cells[this.cGoodsType.Name].Tag = saleReturnDetailModelArr[i].GoodsTypeID.ToString();
                         this.dgvList.Rows[i].Cells[this.cSaleOutStockMoney.Name].Value = DataManager.GetRound(saleReturnDetailModelArr[i].SaleFinalPrice * saleReturnDetailModelArr[i].OutStockQuantity);
                         this.dgvList.Rows[i].Cells[this.cOutStockQuantity.Name].Value = saleReturnDetailModelArr[i].OutStockQuantity;
-                        // When editing, the grid shows OutStockQuantity − InStockQuantity as the
-                        // return quantity and InStockQuantity as already returned.
-                        this.dgvList.Rows[i].Cells[this.cReturnQuantity.Name].Value = saleReturnDetailModelArr[i].OutStockQuantity -saleReturnDetailModelArr[i].InStockQuantity;
+                        // When editing, the grid shows the saved return quantity, and as already
+                        // returned what other returns took from the same dispatch line.
+                        this.dgvList.Rows[i].Cells[this.cReturnQuantity.Name].Value = saleReturnDetailModelArr[i].ReturnQuantity;
                         this.dgvList.Rows[i].Cells[this.cSaleGoodsType.Name].Value = saleReturnDetailModelArr[i].SaleGoodsTypeText; 
                         this.dgvList.Rows[i].Cells[this.cSaleGoodsType.Name].Tag = saleReturnDetailModelArr[i].SaleGoodsTypeID.ToString();
-                        this.dgvList.Rows[i].Cells[this.cHaveReturnQuantity.Name].Value = saleReturnDetailModelArr[i].InStockQuantity;
+                        this.dgvList.Rows[i].Cells[this.cHaveReturnQuantity.Name].Value = saleReturnDetailModelArr[i].HaveReturnQuantity;
                         this.dgvList.Rows[i].Cells[this.cQuality.Name].Value = saleReturnDetailModelArr[i].OutStockQualityName; 
                         this.dgvList.Rows[i].Cells[this.cQuality.Name].Tag = saleReturnDetailModelArr[i].OutStockQualityID;
                         this.dgvList.Rows[i].Cells[this.cReturnQuality.Name].Value = saleReturnDetailModelArr[i].ReturnGoodsQualityName;
@@ -810,7 +810,7 @@ namespace DRADELIN.SaleOrder
             VELRODEX.Model.MemberPointModel memberPointModel = null;
             if ( this._ID > 0) //为修改
             {
-             memberPointModel=    memberPointBLL.GetModelBySourceBillID(this._ID);
+             memberPointModel=    memberPointBLL.GetModelBySourceBillID(this._ID, MemberPointTypes.ReturnReturnBill);
             }
             if (null == memberPointModel)
             {
@@ -880,7 +880,7 @@ namespace DRADELIN.SaleOrder
             VELRODEX.Model.MemberAccountModel memberAccountModel = null;
             if (this._ID > 0) //为修改
             {
-                memberAccountModel = memberAccountBLL.GetModelBySourceBillID(this._ID);
+                memberAccountModel = memberAccountBLL.GetModelBySourceBillID(this._ID, VELRODEX.Core.MemberAccountBillTypes.ReturnBill);
             }
             if (null == memberAccountModel)
             {

@@ -64,7 +64,7 @@ namespace DRADELIN.SaleOrder
         /// </summary>
         private void CalulateNewPoints()
         {
-            this.labNewPoints.Text = DataManager.GetRound((double) (this._pointsAmount + this._actPoints)).ToString();
+            this.labNewPoints.Text = PayMoneyCalculate.NewPoints(this._pointsAmount, this._actPoints).ToString();
         }
 
         /// <summary>
@@ -235,8 +235,8 @@ namespace DRADELIN.SaleOrder
             if (!this._isCaculateGive)
             {
                 this._isCaculateGive = true;
-                this._accountMinus = Convert.ToDouble(this.tAccountMinus.Text);
-                this.labAccountBalance.Text = DataManager.GetRound((double) (Convert.ToDouble(this.labAccountMoney.Text) - this._accountMinus)).ToString();
+                this._accountMinus = DataManager.GetRound(this.tAccountMinus.Text);
+                this.labAccountBalance.Text = PayMoneyCalculate.Balance(Convert.ToDouble(this.labAccountMoney.Text), this._accountMinus).ToString();
                 this._payCash = DataManager.GetRound(this.tPayCash.Text);
                 this._payAmount = this._accountMinus + this._payCash;
                 // Total paid is account deduction plus cash. Example: order 100, deduction 60,
@@ -244,17 +244,10 @@ namespace DRADELIN.SaleOrder
                 this.labPayAmount.Text = DataManager.GetRound(this._payAmount).ToString();
                 // Points for this order are the smaller of the amount paid and the order amount,
                 // so overpaying earns no extra points.
-                if (Convert.ToDouble(this.labPayAmount.Text) < this._colMoney)
-                {
-                    this.tActPoints.Text = this.labPayAmount.Text;
-                }
-                else
-                {
-                    this.tActPoints.Text = this._colMoney.ToString();
-                }
+                this.tActPoints.Text = PayMoneyCalculate.ActPoints(Convert.ToDouble(this.labPayAmount.Text), this._colMoney).ToString();
                 // Change is paid minus order amount, so it goes negative when the customer has
                 // paid too little.
-                this.labGiveChange.Text = DataManager.GetRound((double) (this._payAmount - this._colMoney)).ToString();
+                this.labGiveChange.Text = PayMoneyCalculate.GiveChange(this._payAmount, this._colMoney).ToString();
                 this._isCaculateGive = false;
             }
         }
@@ -304,7 +297,7 @@ namespace DRADELIN.SaleOrder
                 HavePayMoney = 0M,
                 OutStockMoney = saleOrderModel.OutStockMoney,
                 PayMoneyAmount = (Convert.ToDecimal(this.labPayAmount.Text) > Convert.ToDecimal(this._colMoney)) ? Convert.ToDecimal(this._colMoney) : Convert.ToDecimal(this.labPayAmount.Text),
-                PointsAmount = Convert.ToDecimal(this.labPayAmount.Text),
+                PointsAmount = Convert.ToDecimal(this.labPointsAmount.Text),
                 ActPoints = Convert.ToDecimal(this.tActPoints.Text),
                 IsDel = 0,
                 UpdateUserID = GlobalData.LoginUser.UserID,
@@ -591,12 +584,7 @@ namespace DRADELIN.SaleOrder
         {
             // The account covers as much of the order as its balance allows and cash covers the
             // rest. Example: order 100, balance 30 gives deduction 30 and cash 70.
-            double colMoney = this._colMoney;
-            double num2 = Convert.ToDouble(this.labAccountMoney.Text);
-            if (colMoney > num2)
-            {
-                colMoney = num2;
-            }
+            double colMoney = PayMoneyCalculate.AccountMinus(this._colMoney, Convert.ToDouble(this.labAccountMoney.Text));
             this._accountMinus = colMoney;
             this.tAccountMinus.Text = colMoney.ToString();
             // With no payment types configured the cash box is hidden, so cash stays 0 and only

@@ -19,8 +19,8 @@ namespace VELRODEX.BLL
         {
             { CommonDataTypes.PurchaseCostType, new List<string> { "V_PurchaseCost.PurchaseCostTypeID" } },
             { CommonDataTypes.SaleCostType, new List<string> { "V_SaleCost.PurchaseCostTypeID" } },
-            { CommonDataTypes.PayMonth, new List<string> { "PayCost.PayTypeID" } },
-            { CommonDataTypes.GoodsQuality, new List<string> { "PurchaseInStockDetail.QualityID" } },
+            { CommonDataTypes.PayMonth, new List<string> { "PayCost.PayTypeID", "PaySaleOrderDetail.PayTypeID" } },
+            { CommonDataTypes.GoodsQuality, new List<string> { "PurchaseInStockDetail.QualityID", "SaleOutStockDetail.QualityID", "M_SaleOrderReturn_Detail.ReturnGoodsQualityID" } },
         };
 
         private readonly CommonDataTypes _type;

@@ -27,5 +27,38 @@ namespace VELRODEX.BLL
             return DBHelper.Query("select FValue, FName from CommonData where DataType=@p0 and IsLock=0 and IsDel=0 order by RIndex",
                 CommonDataTypes.MemberType.ToString());
         }
+
+        /// <summary>
+        /// 重算会员的付款总额：其未删除的销售结账单的实收之和
+        /// </summary>
+        public void UpdatePaySaleMoneyAmount(int memberID)
+        {
+            UpdateAmount("PaySaleMoneyAmount", "select coalesce(sum(PayMoneyAmount),0) from PaySaleOrder where MemberID=@p0 and IsDel=0", memberID);
+        }
+
+        /// <summary>
+        /// 重算会员的退货金额：其未删除的销售退货明细的退货金额之和
+        /// </summary>
+        public void UpdateBackStockMoneyAmount(int memberID)
+        {
+            UpdateAmount("BackStockMoneyAmount", "select coalesce(sum(d.ReturnMoneyCount),0) from M_SaleOrderReturn_Detail d join M_SaleOrderReturn h on h.FNo=d.FNo"
+                + " where h.MemberID=@p0 and h.IsDel=0 and d.IsDel=0", memberID);
+        }
+
+        /// <summary>
+        /// 重算会员的退款总额：其未删除的销售退货单的实退款之和
+        /// </summary>
+        public void UpdateBackPaySaleMoneyAmount(int memberID)
+        {
+            UpdateAmount("BackPaySaleMoneyAmount", "select coalesce(sum(ReturnMoney),0) from M_SaleOrderReturn where MemberID=@p0 and IsDel=0", memberID);
+        }
+
+        private void UpdateAmount(string column, string sum, int memberID)
+        {
+            PublicMethods.ExecuteNonQueryCmd(new OleDbCommandList
+            {
+                DBHelper.CreateCommand("update Members set " + column + "=(" + sum + ") where ID=@p0", memberID)
+            });
+        }
     }
 }

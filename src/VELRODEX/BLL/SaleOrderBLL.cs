@@ -41,5 +41,25 @@ namespace VELRODEX.BLL
             }
             return info;
         }
+
+        /// <summary>
+        /// 销售单结账所得的积分（其未删除的结账单的本次积分之和）
+        /// </summary>
+        public double GetAddPoints(int saleOrderID)
+        {
+            return Convert.ToDouble(DBHelper.Scalar("select coalesce(sum(ActPoints),0) from " + DBTables.PaySaleOrder + " where SourceBillID=@p0 and IsDel=0", saleOrderID));
+        }
+
+        /// <summary>
+        /// 重算销售单的费用总额：其未删除的销售费用之和
+        /// </summary>
+        public void UpdateSaleCostMoney(int saleOrderID)
+        {
+            PublicMethods.ExecuteNonQueryCmd(new OleDbCommandList
+            {
+                DBHelper.CreateCommand("update " + _table + " set SaleCostMoney=(select coalesce(sum(ActMoney),0) from " + DBTables.SaleCost
+                    + " where PurchaseOrderID=@p0 and BillType=@p1 and IsDel=0) where ID=@p0", saleOrderID, BillTypes.SaleCost.ToString())
+            });
+        }
     }
 }

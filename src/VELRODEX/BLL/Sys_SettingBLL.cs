@@ -23,5 +23,26 @@ namespace VELRODEX.BLL
             }
             return info;
         }
+
+        /// <summary>
+        /// 分组 group 中名为 name 的设置值；没有时为空字符串
+        /// </summary>
+        public string GetValue(string group, string name)
+        {
+            return Convert.ToString(DBHelper.Scalar("select SetValue from Sys_Setting where SetGroup=@p0 and SetName=@p1", group, name));
+        }
+
+        /// <summary>
+        /// 保存设置值；没有该设置时新增
+        /// </summary>
+        public void UpdateValue(string group, string name, string value)
+        {
+            PublicMethods.ExecuteNonQueryCmd(new OleDbCommandList
+            {
+                DBHelper.CreateCommand("update Sys_Setting set SetValue=@p2 where SetGroup=@p0 and SetName=@p1", group, name, value),
+                DBHelper.CreateCommand("insert into Sys_Setting (SetGroup,SetName,SetValue) select @p0,@p1,@p2"
+                    + " where not exists (select 1 from Sys_Setting where SetGroup=@p0 and SetName=@p1)", group, name, value)
+            });
+        }
     }
 }

@@ -1,0 +1,11 @@
+using VELRODEX.Model;
+
+namespace VELRODEX.BLL
+{
+    public class PaySaleOrderDetailBLL : BaseBLL<PaySaleOrderDetailModel>
+    {
+        public PaySaleOrderDetailBLL() : base("PaySaleOrderDetail")
+        {
+        }
+    }
+}
