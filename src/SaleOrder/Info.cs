@@ -17,6 +17,8 @@ namespace DRADELIN.SaleOrder
         private readonly UCPaySaleOrderMoney ucPay = new UCPaySaleOrderMoney { Location = new Point(16, 4), Name = "ucPay" };
         private readonly Button butPay = new Button { Text = "付  款", Location = new Point(570, 44), Size = new Size(80, 30), Name = "butPay" };
         private bool _payBound;
+        private double _due;
+        private int _memberID;
 
         public Info(int id)
             : base("销售单信息", id)
@@ -25,6 +27,7 @@ namespace DRADELIN.SaleOrder
             panelPay.Controls.Add(butPay);
             butPay.Click += butPay_Click;
             Controls.Add(panelPay);
+            Load += (s, e) => ShowPay();
             InitUI();
         }
 
@@ -58,12 +61,22 @@ namespace DRADELIN.SaleOrder
                 "FNo", "费用单号", "PurchaseCostTypeName", "费用类型", "ActMoney", "费用金额", "HavePayMoney", "已付款",
                 "PaymentProcessText", "付款状态", "ActDate", "日期", "Remark", "备注");
 
-            double due = Convert.ToDouble(info.FinalMoney - info.HavePayMoney);
-            panelPay.Visible = due > 0;
-            if (due > 0)
+            _due = Convert.ToDouble(info.FinalMoney - info.HavePayMoney);
+            _memberID = info.MemberID;
+            panelPay.Visible = _due > 0;
+            if (Visible)
+                ShowPay();
+        }
+
+        /// <summary>
+        /// 未收清时给付款面板应收、会员的账户余额和积分；面板显示后才做，因为它按现金框是否可见来预填现金
+        /// </summary>
+        private void ShowPay()
+        {
+            if (_due > 0)
             {
-                V_MembersModel member = new V_MembersBLL().GetModelByID(info.MemberID);
-                ucPay.ColMoney = due;
+                V_MembersModel member = new V_MembersBLL().GetModelByID(_memberID);
+                ucPay.ColMoney = _due;
                 ucPay.AccountMoney = member == null ? 0 : Convert.ToDouble(member.CAccountMoney);
                 ucPay.PointsAmount = member == null ? 0 : Convert.ToDouble(member.CPoints);
                 if (!_payBound)
