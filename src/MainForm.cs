@@ -26,14 +26,29 @@ namespace DRADELIN
             Controls.Add(_menu);
 
             AddMenu("基础资料",
+                Pick("商品", DBTables.Goods, "IsDel=0", OpenDialog.GoodsDlg),
+                Pick("供应商", DBTables.Providers, "IsDel=0", OpenDialog.ProviderDlg),
                 CommonDataMenu("公共数据", (t, id) => OpenDailog(id > 0 ? new CommonData.Modify(t, id) : new CommonData.Modify(t))),
                 CommonDataMenu("公共数据(带编号)", (t, id) => OpenDailog(id > 0 ? new CommonData.ModifyWithNo(t, id) : new CommonData.ModifyWithNo(t))));
             AddMenu("会员",
-                Item("会员列表", () => OpenWindow(new Member.List()))
-#if ACCOUNTLIST
-                , Item("会员账户", () => OpenWindow(new Member.AccountList()))
-#endif
-                );
+                Item("会员列表", () => OpenWindow(new Member.List())),
+                Item("会员账户", () => OpenWindow(new Member.AccountList())));
+            AddMenu("进货",
+                Pick("进货单", DBTables.V_PurchaseOrder, "IsDel=0", OpenDialog.PurchaseOrderDlg),
+                Pick("进货入库单", DBTables.V_PurchaseInStock, "", OpenDialog.PurchaseInStockDlg),
+                Pick("新增进货费用", DBTables.V_PurchaseOrder, "IsDel=0", id => OpenDailog(new PurchaseOrder.PurchaseCostModify(id, 0))),
+                Pick("进货费用", DBTables.V_PurchaseCost, "", OpenDialog.PurchaseCostDlg),
+                Pick("费用付款", DBTables.PayCost, "IsDel=0 and CostID in (select ID from PurchaseCost where BillType=@p0)", OpenDialog.PayPurchaseCostDlg, BillTypes.PurchaseCostBill.ToString()),
+                Pick("进货退货", DBTables.V_PurchaseInStock, "", id => OpenDailog(new PurchaseOrder.PurchaseReturnModify((double)id))),
+                Pick("进货退货单", DBTables.V_PurchaseReturn, "", id => OpenDailog(new PurchaseOrder.PurchaseReturnModify(id))));
+            AddMenu("销售",
+                Pick("销售单", DBTables.V_SaleOrder, "", OpenDialog.SaleOrderDlg),
+                Pick("销售结账", DBTables.V_SaleOrder, "", id => OpenDailog(new SaleOrder.PayMoneyModify((double)id))),
+                Pick("结账单", DBTables.V_PaySaleOrder, "", id => OpenDailog(new SaleOrder.PayMoneyModify(id))),
+                Pick("新增销售费用", DBTables.V_SaleOrder, "", id => OpenDailog(new SaleOrder.SaleCostModify(id, 0))),
+                Pick("销售费用", DBTables.V_SaleCost, "", id => OpenDailog(new SaleOrder.SaleCostModify(id))),
+                Pick("销售退货", DBTables.V_SaleOutStock, "", id => OpenDailog(new SaleOrder.ReturnGoodsModify((double)id))),
+                Pick("销售退货单", DBTables.V_SaleReturn, "", id => OpenDailog(new SaleOrder.ReturnGoodsModify(id))));
             AddMenu("仓储",
                 Item("领用单", () => OpenWindow(new StockManage.OperateRequstList())),
                 Item("领用出库", () => OpenWindow(new StockManage.OperateRequstList(1))));
@@ -41,6 +56,19 @@ namespace DRADELIN
                 Item("数据库设置", () => OpenWindow(new SystemSet.DataBaseSetting())),
                 Item("默认销售业务员", () => OpenDailog(new SystemSet.DefaultPsn(PsnWorkTypes.销售业务员))),
                 Item("退出", Close));
+        }
+
+        /// <summary>
+        /// 先在选择窗口中选一条记录，再用它的 ID 打开窗口
+        /// </summary>
+        private static ToolStripMenuItem Pick(string text, DBTables table, string where, Action<int> open, params object[] values)
+        {
+            return Item(text, () =>
+            {
+                int id = SelectRecord.Pick(text, table, where, values);
+                if (id > 0)
+                    open(id);
+            });
         }
 
         /// <summary>

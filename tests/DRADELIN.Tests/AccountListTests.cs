@@ -1,4 +1,3 @@
-#if ACCOUNTLIST
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,8 +10,7 @@ using Xunit;
 namespace DRADELIN.Tests
 {
     /// <summary>
-    /// Member.AccountList joins the build with Global/OpenDialog.cs (its member-number link calls
-    /// OpenDialog.MemberDlg); these tests are compiled once ACCOUNTLIST is defined.
+    /// Member.AccountList: balances, top-ups, account changes and its links.
     /// </summary>
     public class AccountListTests : MemberAppTest
     {
@@ -97,4 +95,3 @@ namespace DRADELIN.Tests
         }
     }
 }
-#endif

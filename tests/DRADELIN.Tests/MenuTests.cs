@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -44,7 +45,7 @@ namespace DRADELIN.Tests
         }
 
         [Fact]
-        public void TheMemberWindowOpensThePhotoAndTheMembersRequisitionsOnlyForASavedMember()
+        public void TheMemberWindowOpensThePhotoAccountAndRequisitionsOnlyForASavedMember()
         {
             Exec("insert into Members (FNo, FName) values ('M1', '王五')");
             int id = System.Convert.ToInt32(Scalar("select ID from Members where FNo='M1'"));
@@ -56,8 +57,11 @@ namespace DRADELIN.Tests
             member.Show();
             var shown = new List<Form>();
             Run(Get<ToolStripButton>(member, "butRequst").PerformClick, onDialog: f => { shown.Add(f); f.Close(); });
+            Run(Get<ToolStripButton>(member, "butAccount").PerformClick, onDialog: f => { shown.Add(f); f.Close(); });
             Assert.IsType<StockManage.OperateRequstList>(shown[0]);
             Assert.Contains("MemberID=" + id, Get<QueryLib.UI.QOperateRequst>(shown[0], "qOperateRequst").GetWhere());
+            Assert.IsType<Member.AccountList>(shown[1]);
+            Assert.Contains("M1", Get<QueryLib.UI.QMember>(shown[1], "memberInfoForQuery").GetWhere());
 
             // The photo window hands back the ID of the picture it saved; the member keeps it.
             Run(Get<ToolStripButton>(member, "butPicture").PerformClick, onDialog: f =>
@@ -67,6 +71,29 @@ namespace DRADELIN.Tests
                 f.Close();
             });
             Assert.Equal(7L, Scalar("select PictureID from Members where ID=@p0", id));
+        }
+
+        [Fact]
+        public void GoodsSupplierAndPurchaseReturnEntriesOpenThePickedRecord()
+        {
+            var opened = new List<string>();
+            Action<Form> handle = f =>
+            {
+                if (f is SelectRecord)
+                    Pick(f, "FNo", f.Text == "进货退货" ? "202401020001" : f.Text == "商品" ? "G0002" : "P0001");
+                else
+                {
+                    opened.Add(f.GetType().FullName + " " + (f is PurchaseOrder.PurchaseReturnModify ? "" : Get<BossTextBox>(f, "tNo").Text));
+                    f.Close();
+                }
+            };
+            Run(Menu("基础资料", "商品").PerformClick, onDialog: handle);
+            Run(Menu("基础资料", "供应商").PerformClick, onDialog: handle);
+            Run(Menu("进货", "进货退货").PerformClick, onDialog: handle);
+            Assert.Equal(new[] { "DRADELIN.Goods.Modify G0002", "DRADELIN.Providers.Modify P0001", "DRADELIN.PurchaseOrder.PurchaseReturnModify " }, opened);
+
+            Assert.Empty(Run(() => { OpenDialog.GoodsDlg(0); OpenDialog.ProviderDlg(0); }, onDialog: f => { opened.Add(f.Text); f.Close(); }));
+            Assert.Equal(3, opened.Count);
         }
     }
 }

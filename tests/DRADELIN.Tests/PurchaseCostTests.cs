@@ -1,4 +1,3 @@
-#if OPENDIALOG
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -123,4 +122,3 @@ namespace DRADELIN.Tests
         }
     }
 }
-#endif

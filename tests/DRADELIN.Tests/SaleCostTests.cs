@@ -1,4 +1,3 @@
-#if OPENDIALOG
 using System;
 using System.Windows.Forms;
 using DRADELIN.ControlLib;
@@ -82,4 +81,3 @@ namespace DRADELIN.Tests
         }
     }
 }
-#endif

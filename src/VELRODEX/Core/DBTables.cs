@@ -25,6 +25,17 @@ namespace VELRODEX.Core
         public static readonly DBTables T_MemberPoint = new DBTables("T_MemberPoint");
         public static readonly DBTables Detail_MemAccount = new DBTables("Detail_MemAccount");
         public static readonly DBTables Picture = new DBTables("Picture");
+        public static readonly DBTables Goods = new DBTables("Goods");
+        public static readonly DBTables Providers = new DBTables("Providers");
+        public static readonly DBTables V_PurchaseOrder = new DBTables("V_PurchaseOrder");
+        public static readonly DBTables V_PurchaseInStock = new DBTables("V_PurchaseInStock");
+        public static readonly DBTables V_PurchaseCost = new DBTables("V_PurchaseCost");
+        public static readonly DBTables V_PurchaseReturn = new DBTables("V_PurchaseReturn");
+        public static readonly DBTables V_SaleOrder = new DBTables("V_SaleOrder");
+        public static readonly DBTables V_PaySaleOrder = new DBTables("V_PaySaleOrder");
+        public static readonly DBTables V_SaleCost = new DBTables("V_SaleCost");
+        public static readonly DBTables V_SaleOutStock = new DBTables("V_SaleOutStock");
+        public static readonly DBTables V_SaleReturn = new DBTables("V_SaleReturn");
         public static readonly DBTables StockOperateOrder = new DBTables("StockOperateOrder");
         public static readonly DBTables StockOperateOut = new DBTables("StockOperateOut");
         public static readonly DBTables PurchaseCost = new DBTables("PurchaseCost");
