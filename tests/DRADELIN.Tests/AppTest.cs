@@ -21,7 +21,7 @@ namespace DRADELIN.Tests
     {
         protected static readonly string Base = AppBase();
         protected static readonly string LoginXml = Path.Combine(Base, "XML", "LoginInfo.xml");
-        private static readonly string SavedXml = File.ReadAllText(LoginXml);
+        private static readonly string SavedXml = File.ReadAllText(Path.Combine(Base, "LoginInfo.seed.xml"));
 
         protected readonly string Dir = Path.Combine(Path.GetTempPath(), "dradelin-" + Guid.NewGuid().ToString("N"));
         protected readonly string DbPath;
