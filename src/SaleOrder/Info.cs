@@ -27,7 +27,12 @@ namespace DRADELIN.SaleOrder
             panelPay.Controls.Add(butPay);
             butPay.Click += butPay_Click;
             Controls.Add(panelPay);
-            Load += (s, e) => ShowPay();
+            Load += (s, e) =>
+            {
+                // 付款面板按字体缩放后，按钮放在它的右边
+                butPay.Left = ucPay.Right + 12;
+                ShowPay();
+            };
             InitUI();
         }
 

@@ -16,7 +16,7 @@ namespace DRADELIN.SaleOrder
 {
     /// <summary>
     /// 结账小票：PayMoneyPrintSet() 为打印设置（小票标题、结账后打印），PayMoneyPrintSet(paymentID) 为该结账单小票的
-    /// 打印预览（可打印到系统的打印机），PayMoneyPrintSet(bool) 只建对象（用其类型名得到设置文件名）
+    /// 打印预览（按小票的画法画出，可打印到系统的打印机），PayMoneyPrintSet(bool) 只建对象（用其类型名得到设置文件名）
     /// </summary>
     public class PayMoneyPrintSet : ModifyForm
     {
@@ -26,7 +26,7 @@ namespace DRADELIN.SaleOrder
         private BossTextBox tTitle;
         private CheckBox chkPrintBillAfterPay;
         private PrintDocument printDocument;
-        private PrintPreviewControl printPreview;
+        private PictureBox picPreview;
         private V_PaySaleOrderModel _payment;
         private DataTable _lines;
         private string _title;
@@ -73,9 +73,11 @@ namespace DRADELIN.SaleOrder
                 printDocument = new PrintDocument { DocumentName = "销售结账小票" };
                 printDocument.PrintPage += printDocument_PrintPage;
                 components.Add(printDocument);
-                printPreview = new PrintPreviewControl { Dock = DockStyle.Fill, Name = "printPreview", Zoom = 1 };
-                Controls.Add(printPreview);
-                ClientSize = new Size(620, 640);
+                picPreview = new PictureBox { Location = new Point(20, 20), SizeMode = PictureBoxSizeMode.AutoSize, BorderStyle = BorderStyle.FixedSingle, Name = "picPreview" };
+                var panelPreview = new Panel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = Color.Gray, Name = "panelPreview" };
+                panelPreview.Controls.Add(picPreview);
+                Controls.Add(panelPreview);
+                ClientSize = new Size(400, 560);
             }
             else
             {
@@ -123,7 +125,15 @@ namespace DRADELIN.SaleOrder
             }
             SetWindowTitle("结账小票-" + _payment.FNo);
             _lines = DBHelper.Query("select PayTypeText, ActMoney from " + DBTables.PaySaleOrderDetail + " where FNo=@p0 and IsDel=0 order by ID", _payment.FNo);
-            printPreview.Document = printDocument;
+            // 预览为小票在 80 毫米宽纸上的样子，与打印时画法相同
+            var page = new Bitmap(300, 440);
+            using (Graphics g = Graphics.FromImage(page))
+            {
+                g.Clear(Color.White);
+                DrawReceipt(g, new Rectangle(12, 12, 276, 416));
+            }
+            picPreview.Image = page;
+            Disposed += (s, e) => page.Dispose();
         }
 
         protected override string CheckInputData()
@@ -138,8 +148,16 @@ namespace DRADELIN.SaleOrder
         {
             if (_ID > 0)
             {
-                if (_payment != null)
+                if (_payment == null)
+                    return;
+                try
+                {
                     printDocument.Print();
+                }
+                catch (InvalidPrinterException ex)
+                {
+                    ShowErrorMsg(ex.Message);
+                }
                 return;
             }
             string error = CheckInputData();
@@ -162,13 +180,19 @@ namespace DRADELIN.SaleOrder
         /// </summary>
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            DrawReceipt(e.Graphics, e.MarginBounds);
+            e.HasMorePages = false;
+        }
+
+        private void DrawReceipt(Graphics graphics, Rectangle bounds)
+        {
             using (var titleFont = new Font("宋体", 12F, FontStyle.Bold))
             using (var font = new Font("宋体", 9F))
             {
-                float x = e.MarginBounds.Left, y = e.MarginBounds.Top, line = font.GetHeight(e.Graphics) + 4;
-                Action<string> write = text => { e.Graphics.DrawString(text, font, Brushes.Black, x, y); y += line; };
-                e.Graphics.DrawString(_title, titleFont, Brushes.Black, x, y);
-                y += titleFont.GetHeight(e.Graphics) + 8;
+                float x = bounds.Left, y = bounds.Top, line = font.GetHeight(graphics) + 4;
+                Action<string> write = text => { graphics.DrawString(text, font, Brushes.Black, x, y); y += line; };
+                graphics.DrawString(_title, titleFont, Brushes.Black, x, y);
+                y += titleFont.GetHeight(graphics) + 8;
                 write("结账单号：" + _payment.FNo);
                 write("销售单号：" + _payment.SaleOrderNo);
                 write("结账日期：" + _payment.ActDate.ShortDate());
@@ -183,7 +207,6 @@ namespace DRADELIN.SaleOrder
                 write("实    收：" + _payment.PayMoneyAmount.ToString("0.00"));
                 write("本次积分：" + _payment.ActPoints.ToString("0.00"));
             }
-            e.HasMorePages = false;
         }
 
         protected override void Dispose(bool disposing)

@@ -169,6 +169,24 @@ namespace DRADELIN.Tests
             Assert.Equal(1, ((DataGridView)f.Controls.Find("dgv结账单", true).Single()).Rows.Count);
         }
 
+        [Fact]
+        public void ThePrintSettingsAreSavedAndThePaymentWindowReadsThem()
+        {
+            int order = InsertOrder(out _, out _);
+            var f = Open(new PayMoneyModify((double)order));
+            Assert.False(Get<ToolStripMenuItem>(f, "tsmPrintBillAfterPay").Checked);
+            Run(() => Call(f, "tsbPrintSet_Click", null, EventArgs.Empty), onDialog: d =>
+            {
+                Assert.Equal("小票打印设置", d.Text);
+                Box(d, "tTitle").Text = "兴隆小票";
+                ((CheckBox)d.Controls.Find("chkPrintBillAfterPay", true).Single()).Checked = true;
+                Get<ToolStrip>(d, "toptoolStrip").Items["butOk"].PerformClick();
+            });
+            Assert.True(Open(new PayMoneyModify((double)order)).Controls.Count > 0);
+            Assert.True(Get<ToolStripMenuItem>(new PayMoneyModify((double)order), "tsmPrintBillAfterPay").Checked);
+            Assert.Contains("<Title>兴隆小票</Title>", System.IO.File.ReadAllText(System.IO.Path.Combine(Dir, typeof(PayMoneyPrintSet).FullName + "Config.xml")));
+        }
+
         private static DataGridViewRow Line(Form f)
         {
             return Get<DataGridView>(f, "dgvList").Rows[0];
