@@ -54,6 +54,7 @@ namespace DRADELIN
                 Item("领用出库", () => OpenWindow(new StockManage.OperateRequstList(1))));
             AddMenu("系统",
                 Item("数据库设置", () => OpenWindow(new SystemSet.DataBaseSetting())),
+                Item("清除单据", () => OpenDailog(new SystemSet.ClearBills())),
                 Item("默认销售业务员", () => OpenDailog(new SystemSet.DefaultPsn(PsnWorkTypes.销售业务员))),
                 Item("退出", Close));
         }
