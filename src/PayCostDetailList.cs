@@ -31,7 +31,7 @@ namespace DRADELIN
             dgvList.AutoGenerateColumns = false;
             dgvList.PageChanger = tsPageSplit;
             dgvList.UniqueColumn = dgvList.Columns["cID"];
-            dgvList.SelectDataSQL = new SelectDataSQL(DBTables.PayCost) { GetWhere = GetWhere, OrderBy = "ActDate desc,FNo desc" };
+            dgvList.SelectDataSQL = new SelectDataSQL(DBTables.PayCost) { GetWhere = GetWhere, Values = new object[] { _costNo }, OrderBy = "ActDate desc,FNo desc" };
             dgvList.ExportExcelName = Text;
         }
 
@@ -42,7 +42,7 @@ namespace DRADELIN
 
         protected override string GetWhere()
         {
-            return "IsDel=0 and CostNo='" + _costNo.Replace("'", "''") + "'";
+            return "IsDel=0 and CostNo=@p0";
         }
 
         public override void GetMsg(EventMsgs msg, object obj)

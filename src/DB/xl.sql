@@ -152,10 +152,7 @@ CREATE TABLE Providers (
     UpdateTime TEXT
 );
 
--- 商品的公共数据；计量单位只在还没有时加入
-INSERT INTO CommonData (FName, FValue, DataType, RIndex, AddUserID, AddUserName, AddTime, UpdateUserID, UpdateUserName, UpdateTime)
-SELECT '个', 1, 'Unit', 1, 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'
-WHERE NOT EXISTS (SELECT 1 FROM CommonData WHERE DataType = 'Unit');
+-- 商品的公共数据
 INSERT INTO CommonData (FName, FValue, DataType, RIndex, AddUserID, AddUserName, AddTime, UpdateUserID, UpdateUserName, UpdateTime) VALUES
 ('服装', 1, 'GoodsType', 1, 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'),
 ('鞋帽', 2, 'GoodsType', 2, 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'),
@@ -468,7 +465,7 @@ FROM PurchaseInStock s JOIN PurchaseOrder o ON o.ID = s.PurchaseOrderID WHERE s.
 
 -- 入库明细（FNo 为入库单号）
 CREATE VIEW VV_PurchaseInStockDetail AS
-SELECT d.ID, d.FNo, d.PurchaseOrderDetailID, d.GoodsID, g.FNo AS GoodsNo, g.FName AS GoodsName, g.Barcode, g.BrandName, g.ItemNo,
+SELECT d.ID, d.FNo, d.GoodsID, g.FNo AS GoodsNo, g.FName AS GoodsName, g.Barcode, g.BrandName, g.ItemNo,
     g.Materials, g.FModel, g.Specifications, g.FVersion, g.SerialNumberID, g.SerialNumberName, g.UnitID, g.UnitName,
     g.OriginID, g.OriginText AS OriginName, g.ColorID, g.ColorName, g.GoodsTypeID, g.GoodsTypeName,
     d.PurchaseGoodsTypeID, d.PurchaseGoodsTypeText, d.QualityID, d.QualityName, d.PriceCount, d.Quantity, d.Remark
@@ -698,9 +695,6 @@ SELECT p.ID, p.FNo, p.SourceBillID, p.ActDate, p.ActPsnID, p.ActPsnName, p.Membe
     p.UpdateUserName, p.UpdateTime, o.FNo AS SaleOrderNo, o.FinalMoney AS SaleOrderMoney, o.OutStockMoney,
     IFNULL((SELECT SUM(q.PayMoneyAmount) FROM PaySaleOrder q WHERE q.SourceBillID = p.SourceBillID AND q.ID <> p.ID AND q.IsDel = 0), 0) AS HavePayMoney
 FROM PaySaleOrder p JOIN BUS_SALEORDER o ON o.ID = p.SourceBillID WHERE p.IsDel = 0;
-
-CREATE VIEW V_PaySaleOrderDetail AS
-SELECT * FROM PaySaleOrderDetail WHERE IsDel = 0;
 
 -- 出库单；SaleOutStockMoney 为出库金额（数量×售价之和）
 CREATE VIEW V_SaleOutStock AS

@@ -46,7 +46,7 @@ namespace DRADELIN.Member
         {
             dgvList.AutoGenerateColumns = false;
             dgvList.PageChanger = tsPageSplit;
-            dgvList.SelectDataSQL = new SelectDataSQL(_table) { GetWhere = GetWhere, OrderBy = "ActDate desc,FNo desc" };
+            dgvList.SelectDataSQL = new SelectDataSQL(_table) { GetWhere = GetWhere, Values = new object[] { _memberID }, OrderBy = "ActDate desc,FNo desc" };
             dgvList.ExportExcelName = labtitle.Text;
         }
 
@@ -57,7 +57,7 @@ namespace DRADELIN.Member
 
         protected override string GetWhere()
         {
-            return "IsDel=0 and MemberID=" + _memberID;
+            return "IsDel=0 and MemberID=@p0";
         }
 
         public override void GetMsg(EventMsgs msg, object obj)

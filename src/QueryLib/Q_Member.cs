@@ -1,7 +1,7 @@
 namespace DRADELIN.QueryLib
 {
     /// <summary>
-    /// 会员查询：调用方预设的查询值，SelectOne 为只选一个会员，MemberIDs 为已选会员的 ID（逗号分隔）
+    /// 会员查询：调用方预设的编号，SelectOne 为只选一个会员，MemberIDs 为已选会员的 ID（逗号分隔）
     /// </summary>
     public class Q_Member
     {
@@ -10,11 +10,5 @@ namespace DRADELIN.QueryLib
         public string MemberIDs { get; set; } = "";
 
         public string FNo { get; set; } = "";
-
-        public string FName { get; set; } = "";
-
-        public int MemberTypeID { get; set; }
-
-        public string Phone { get; set; } = "";
     }
 }

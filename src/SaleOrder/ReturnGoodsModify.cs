@@ -810,7 +810,7 @@ namespace DRADELIN.SaleOrder
             VELRODEX.Model.MemberPointModel memberPointModel = null;
             if ( this._ID > 0) //为修改
             {
-             memberPointModel=    memberPointBLL.GetModelBySourceBillID(this._ID, MemberPointTypes.ReturnReturnBill);
+             memberPointModel=    memberPointBLL.GetModelBySourceBillID(this._ID);
             }
             if (null == memberPointModel)
             {
@@ -880,7 +880,7 @@ namespace DRADELIN.SaleOrder
             VELRODEX.Model.MemberAccountModel memberAccountModel = null;
             if (this._ID > 0) //为修改
             {
-                memberAccountModel = memberAccountBLL.GetModelBySourceBillID(this._ID, VELRODEX.Core.MemberAccountBillTypes.ReturnBill);
+                memberAccountModel = memberAccountBLL.GetModelBySourceBillID(this._ID);
             }
             if (null == memberAccountModel)
             {

@@ -125,7 +125,8 @@ namespace DRADELIN.Tests
             q.DataBind();
             Assert.Equal("", q.GetWhere());
 
-            q.ShowData(new Q_Member { FNo = "0'1", MemberTypeID = 2 });
+            q.ShowData(new Q_Member { FNo = "0'1" });
+            Get<ComboBox>(q, "cbMemberType").SelectedIndex = 1;
             Get<ComboBox>(q, "cbIsLock").SelectedIndex = 1;
             Assert.Equal(" and FNo like '%0''1%' and MemberTypeID=2 and IsLock=1", q.GetWhere());
 

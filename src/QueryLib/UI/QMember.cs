@@ -57,11 +57,6 @@ namespace DRADELIN.QueryLib.UI
         {
             DataBind();
             tNo.Text = q.FNo;
-            tName.Text = q.FName;
-            tPhone.Text = q.Phone;
-            foreach (ComboBoxItem item in cbMemberType.Items)
-                if ((int)item.ID == q.MemberTypeID)
-                    cbMemberType.SelectedItem = item;
         }
 
         public string GetWhere()

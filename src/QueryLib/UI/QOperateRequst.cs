@@ -63,11 +63,8 @@ namespace DRADELIN.QueryLib.UI
         /// </summary>
         public void SetQuery(Q_SaleOrder q)
         {
-            tNo.Text = q.FNo;
             _memberID = q.MemberID;
             tMember.Text = q.MemberID > 0 ? q.MemberName : "";
-            if (q.PsnID > 0)
-                cbPsn.SelectByValue(q.PsnID);
         }
 
         /// <summary>

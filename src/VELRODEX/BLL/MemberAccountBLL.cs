@@ -26,12 +26,13 @@ namespace VELRODEX.BLL
         }
 
         /// <summary>
-        /// 单据 sourceBillID 所记的该类账户变动（含已删除的）；没有时为 null
+        /// 退货单 sourceBillID 所记的退款入账户（含已删除的）；没有时为 null。结账单的扣款也记有 SourceBillID，
+        /// 所以按退货的类型区分
         /// </summary>
-        public MemberAccountModel GetModelBySourceBillID(int sourceBillID, MemberAccountBillTypes billType)
+        public MemberAccountModel GetModelBySourceBillID(int sourceBillID)
         {
             MemberAccountModel[] models = GetModel(DBHelper.Query("select * from " + _table + " where SourceBillID=@p0 and BillType=@p1",
-                sourceBillID, billType.ToString()));
+                sourceBillID, MemberAccountBillTypes.ReturnBill.ToString()));
             return models.Length > 0 ? models[0] : null;
         }
     }

@@ -20,12 +20,13 @@ namespace VELRODEX.BLL
         }
 
         /// <summary>
-        /// 单据 sourceBillID 所记的该类积分变动（含已删除的）；没有时为 null
+        /// 退货单 sourceBillID 所记的积分扣减（含已删除的）；没有时为 null。结账单的积分也记有 SourceBillID，
+        /// 所以按退货的类型区分
         /// </summary>
-        public MemberPointModel GetModelBySourceBillID(int sourceBillID, MemberPointTypes billType)
+        public MemberPointModel GetModelBySourceBillID(int sourceBillID)
         {
             MemberPointModel[] models = GetModel(DBHelper.Query("select * from " + _table + " where SourceBillID=@p0 and BillType=@p1",
-                sourceBillID, billType.ToString()));
+                sourceBillID, MemberPointTypes.ReturnReturnBill.ToString()));
             return models.Length > 0 ? models[0] : null;
         }
     }

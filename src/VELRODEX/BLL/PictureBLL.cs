@@ -33,11 +33,7 @@ namespace VELRODEX.BLL
         /// </summary>
         public ExecuteInfo DeletePicture(int id, int userID, string userName)
         {
-            return PublicMethods.ExecuteNonQueryCmd(new OleDbCommandList
-            {
-                DBHelper.CreateCommand("update " + _table + " set IsDel=1,UpdateUserID=@p0,UpdateUserName=@p1,UpdateTime=@p2 where ID=@p3",
-                    userID, userName, DateTime.Now, id)
-            });
+            return PublicMethods.SetDataIsDel(DBTables.Picture, id, userID, userName);
         }
     }
 }

@@ -147,11 +147,7 @@ namespace VELRODEX.BLL
         /// </summary>
         public static string GetNewNo(DBTables table, BillTypes billType)
         {
-            string prefix = new string(billType.ToString().Where(char.IsUpper).ToArray()) + DateTime.Today.ToString("yyyyMMdd");
-            object max = DBHelper.Scalar("select max(FNo) from " + table + " where BillType=@p0 and FNo glob @p1",
-                billType.ToString(), prefix + "[0-9][0-9][0-9][0-9]");
-            int next = max == null || max == DBNull.Value ? 1 : int.Parse(max.ToString().Substring(prefix.Length)) + 1;
-            return prefix + next.ToString("0000");
+            return NewNo(table, new string(billType.ToString().Where(char.IsUpper).ToArray()), " and BillType=@p1", billType.ToString());
         }
 
         /// <summary>
@@ -159,9 +155,18 @@ namespace VELRODEX.BLL
         /// </summary>
         public static string GetNewNo(DBTables table)
         {
-            string prefix = DateTime.Today.ToString("yyyyMMdd");
-            object max = DBHelper.Scalar("select max(FNo) from " + table + " where FNo glob @p0", prefix + "[0-9][0-9][0-9][0-9]");
-            int next = max == null || max == DBNull.Value ? 1 : int.Parse(max.ToString().Substring(8)) + 1;
+            return NewNo(table, "", "");
+        }
+
+        /// <summary>
+        /// 前缀、当天日期和满足条件 extraWhere（参数从 @p1 起）的当天最大流水号加一
+        /// </summary>
+        private static string NewNo(DBTables table, string prefix, string extraWhere, params object[] values)
+        {
+            prefix += DateTime.Today.ToString("yyyyMMdd");
+            object max = DBHelper.Scalar("select max(FNo) from " + table + " where FNo glob @p0" + extraWhere,
+                new object[] { prefix + "[0-9][0-9][0-9][0-9]" }.Concat(values).ToArray());
+            int next = max == null || max == DBNull.Value ? 1 : int.Parse(max.ToString().Substring(prefix.Length)) + 1;
             return prefix + next.ToString("0000");
         }
     }

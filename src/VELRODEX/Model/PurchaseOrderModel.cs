@@ -78,7 +78,6 @@ namespace VELRODEX.Model
     /// </summary>
     public class VV_PurchaseInStockDetailModel : PurchaseGoodsLineModel
     {
-        public int PurchaseOrderDetailID { get; set; }
         public int QualityID { get; set; }
         public string QualityName { get; set; }
         public decimal PriceCount { get; set; }
