@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using DRADELIN.ClassLib;
 using DRADELIN.Global;
 using VELRODEX.BLL;
 using VELRODEX.Core;
@@ -221,33 +222,33 @@ namespace DRADELIN.Goods
                 Name = "toptoolStrip", AutoSize = false, Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden,
                 ImageScalingSize = new Size(24, 24), RenderMode = ToolStripRenderMode.System
             };
-            butOk = ToolButton("butOk", "确  定", Properties.Resources.ok);
+            butOk = ModifyLayout.ToolButton("butOk", "确  定", Properties.Resources.ok);
             butOk.Click += butOK_Click;
-            butPicture = ToolButton("butPicture", "图  片", Properties.Resources.deail);
+            butPicture = ModifyLayout.ToolButton("butPicture", "图  片", Properties.Resources.deail);
             butPicture.Click += butPicture_Click;
-            butExit = ToolButton("butExit", "退  出", Properties.Resources.exit);
+            butExit = ModifyLayout.ToolButton("butExit", "退  出", Properties.Resources.exit);
             toptoolStrip.Items.AddRange(new ToolStripItem[] { butOk, new ToolStripSeparator(), butPicture, new ToolStripSeparator(), butExit });
             panel1.Controls.Add(toptoolStrip);
 
             panel2 = new Panel { Name = "panel2", Dock = DockStyle.Fill };
-            tNo = Field<BossTextBox>(0, "编号：");
-            tName = Field<BossTextBox>(1, "名称：");
+            tNo = ModifyLayout.Field<BossTextBox>(panel2, 0, "编号：");
+            tName = ModifyLayout.Field<BossTextBox>(panel2, 1, "名称：");
             tNo.AllowNull = tName.AllowNull = false;
             tNo.BackColor = tName.BackColor = SystemConfig.Colors.Locked;
-            tBarcode = Field<BossTextBox>(2, "条码：");
-            tItemNo = Field<BossTextBox>(3, "货号：");
-            cbGoodsType = Field<BossComboBox>(4, "类别：");
-            cbBrand = Field<BossComboBox>(5, "品牌：");
-            cbUnit = Field<BossComboBox>(6, "单位：");
-            cbColor = Field<BossComboBox>(7, "颜色：");
-            cbOrigin = Field<BossComboBox>(8, "产地：");
-            cbSerialNumber = Field<BossComboBox>(9, "系列：");
-            tModel = Field<BossTextBox>(10, "型号：");
-            tSpecifications = Field<BossTextBox>(11, "规格：");
-            tVersion = Field<BossTextBox>(12, "版本：");
-            tMaterials = Field<BossTextBox>(13, "材质：");
-            labAddPsn = Field<Label>(14, "添加人：");
-            labAddDate = Field<Label>(15, "添加日期：");
+            tBarcode = ModifyLayout.Field<BossTextBox>(panel2, 2, "条码：");
+            tItemNo = ModifyLayout.Field<BossTextBox>(panel2, 3, "货号：");
+            cbGoodsType = ModifyLayout.Field<BossComboBox>(panel2, 4, "类别：");
+            cbBrand = ModifyLayout.Field<BossComboBox>(panel2, 5, "品牌：");
+            cbUnit = ModifyLayout.Field<BossComboBox>(panel2, 6, "单位：");
+            cbColor = ModifyLayout.Field<BossComboBox>(panel2, 7, "颜色：");
+            cbOrigin = ModifyLayout.Field<BossComboBox>(panel2, 8, "产地：");
+            cbSerialNumber = ModifyLayout.Field<BossComboBox>(panel2, 9, "系列：");
+            tModel = ModifyLayout.Field<BossTextBox>(panel2, 10, "型号：");
+            tSpecifications = ModifyLayout.Field<BossTextBox>(panel2, 11, "规格：");
+            tVersion = ModifyLayout.Field<BossTextBox>(panel2, 12, "版本：");
+            tMaterials = ModifyLayout.Field<BossTextBox>(panel2, 13, "材质：");
+            labAddPsn = ModifyLayout.Field<Label>(panel2, 14, "添加人：");
+            labAddDate = ModifyLayout.Field<Label>(panel2, 15, "添加日期：");
 
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(540, 330);
@@ -258,36 +259,6 @@ namespace DRADELIN.Goods
             Name = "GoodsModify";
             StartPosition = FormStartPosition.CenterParent;
             Load += Modify_Load;
-        }
-
-        private static ToolStripButton ToolButton(string name, string text, Image image)
-        {
-            return new ToolStripButton
-            {
-                Name = name, Text = text, Image = image, ImageTransparentColor = Color.Magenta,
-                Padding = new Padding(0, 5, 0, 0), TextImageRelation = TextImageRelation.ImageAboveText
-            };
-        }
-
-        /// <summary>
-        /// 第 index 个输入项：两列排列，左边是标题
-        /// </summary>
-        private T Field<T>(int index, string caption) where T : Control, new()
-        {
-            int x = index % 2 * 260, y = 20 + index / 2 * 32;
-            panel2.Controls.Add(new Label { Text = caption, AutoSize = false, TextAlign = ContentAlignment.MiddleRight, Location = new Point(x + 10, y), Size = new Size(75, 21) });
-            T c = new T { Location = new Point(x + 90, y), Size = new Size(160, 21), TabIndex = index };
-            if (c is BossTextBox t)
-            {
-                t.ChageEnterToTab = true;
-                t.MaxLength = 50;
-            }
-            else if (c is ComboBox cb)
-                cb.DropDownStyle = ComboBoxStyle.DropDownList;
-            else
-                c.Padding = new Padding(0, 4, 0, 0);
-            panel2.Controls.Add(c);
-            return c;
         }
 
         #endregion

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using DRADELIN.ClassLib;
 using DRADELIN.Global;
 using VELRODEX.BLL;
 using VELRODEX.Core;
@@ -139,31 +140,31 @@ namespace DRADELIN.Providers
                 Name = "toptoolStrip", AutoSize = false, Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden,
                 ImageScalingSize = new Size(24, 24), RenderMode = ToolStripRenderMode.System
             };
-            butOk = ToolButton("butOk", "确  定", Properties.Resources.ok);
+            butOk = ModifyLayout.ToolButton("butOk", "确  定", Properties.Resources.ok);
             butOk.Click += butOK_Click;
-            butExit = ToolButton("butExit", "退  出", Properties.Resources.exit);
+            butExit = ModifyLayout.ToolButton("butExit", "退  出", Properties.Resources.exit);
             toptoolStrip.Items.AddRange(new ToolStripItem[] { butOk, new ToolStripSeparator(), butExit });
             panel1.Controls.Add(toptoolStrip);
 
             panel2 = new Panel { Name = "panel2", Dock = DockStyle.Fill };
-            tNo = Field<BossTextBox>(0, "编号：");
-            tName = Field<BossTextBox>(1, "名称：");
+            tNo = ModifyLayout.Field<BossTextBox>(panel2, 0, "编号：");
+            tName = ModifyLayout.Field<BossTextBox>(panel2, 1, "名称：");
             tNo.AllowNull = tName.AllowNull = false;
             tNo.BackColor = tName.BackColor = SystemConfig.Colors.Locked;
-            tLinkMan = Field<BossTextBox>(2, "联系人：");
-            tTel = Field<BossTextBox>(3, "电话：");
-            tPhone = Field<BossTextBox>(4, "手机：");
-            tFax = Field<BossTextBox>(5, "传真：");
-            tAddress = Field<BossTextBox>(6, "地址：");
+            tLinkMan = ModifyLayout.Field<BossTextBox>(panel2, 2, "联系人：");
+            tTel = ModifyLayout.Field<BossTextBox>(panel2, 3, "电话：");
+            tPhone = ModifyLayout.Field<BossTextBox>(panel2, 4, "手机：");
+            tFax = ModifyLayout.Field<BossTextBox>(panel2, 5, "传真：");
+            tAddress = ModifyLayout.Field<BossTextBox>(panel2, 6, "地址：");
             tAddress.Width = 420;
-            tRemark = Field<BossTextBox>(8, "备注：");
+            tRemark = ModifyLayout.Field<BossTextBox>(panel2, 8, "备注：");
             tRemark.Multiline = true;
             tRemark.MaxLength = 250;
             tRemark.Size = new Size(420, 53);
-            labPurchaseMoneyAmount = Field<Label>(12, "进货金额：");
-            labPurchaseReturnMoneyAmount = Field<Label>(13, "退货金额：");
-            labAddPsn = Field<Label>(14, "添加人：");
-            labAddDate = Field<Label>(15, "添加日期：");
+            labPurchaseMoneyAmount = ModifyLayout.Field<Label>(panel2, 12, "进货金额：");
+            labPurchaseReturnMoneyAmount = ModifyLayout.Field<Label>(panel2, 13, "退货金额：");
+            labAddPsn = ModifyLayout.Field<Label>(panel2, 14, "添加人：");
+            labAddDate = ModifyLayout.Field<Label>(panel2, 15, "添加日期：");
 
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(540, 330);
@@ -174,34 +175,6 @@ namespace DRADELIN.Providers
             Name = "ProvidersModify";
             StartPosition = FormStartPosition.CenterParent;
             Load += Modify_Load;
-        }
-
-        private static ToolStripButton ToolButton(string name, string text, Image image)
-        {
-            return new ToolStripButton
-            {
-                Name = name, Text = text, Image = image, ImageTransparentColor = Color.Magenta,
-                Padding = new Padding(0, 5, 0, 0), TextImageRelation = TextImageRelation.ImageAboveText
-            };
-        }
-
-        /// <summary>
-        /// 第 index 个输入项：两列排列，左边是标题
-        /// </summary>
-        private T Field<T>(int index, string caption) where T : Control, new()
-        {
-            int x = index % 2 * 260, y = 20 + index / 2 * 32;
-            panel2.Controls.Add(new Label { Text = caption, AutoSize = false, TextAlign = ContentAlignment.MiddleRight, Location = new Point(x + 10, y), Size = new Size(75, 21) });
-            T c = new T { Location = new Point(x + 90, y), Size = new Size(160, 21), TabIndex = index };
-            if (c is BossTextBox t)
-            {
-                t.ChageEnterToTab = true;
-                t.MaxLength = 50;
-            }
-            else
-                c.Padding = new Padding(0, 4, 0, 0);
-            panel2.Controls.Add(c);
-            return c;
         }
 
         #endregion
