@@ -29,8 +29,9 @@ namespace DRADELIN.SaleOrder
             Controls.Add(panelPay);
             Load += (s, e) =>
             {
-                // 付款面板按字体缩放后，按钮放在它的右边
+                // 付款面板按字体缩放后，按钮放在它的右边，下方的面板容下它
                 butPay.Left = ucPay.Right + 12;
+                panelPay.Height = ucPay.Bottom + 4;
                 ShowPay();
             };
             InitUI();

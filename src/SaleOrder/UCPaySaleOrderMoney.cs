@@ -491,7 +491,7 @@ namespace DRADELIN.SaleOrder
             this.labPayAmount.ForeColor = Color.Blue;
             this.labPayAmount.Location = new Point(0x10f, 0x33);
             this.labPayAmount.Name = "labPayAmount";
-            this.labPayAmount.Size = new Size(0x48, 12);
+            this.labPayAmount.Size = new Size(0x48, 16);
             this.labPayAmount.TabIndex = 9;
             this.labPayAmount.Text = "0.00";
             this.labPayAmount.TextAlign = ContentAlignment.MiddleRight;
@@ -499,7 +499,7 @@ namespace DRADELIN.SaleOrder
             this.labGiveChange.ForeColor = Color.Red;
             this.labGiveChange.Location = new Point(0x1be, 0x33);
             this.labGiveChange.Name = "labGiveChange";
-            this.labGiveChange.Size = new Size(0x3b, 12);
+            this.labGiveChange.Size = new Size(0x3b, 16);
             this.labGiveChange.TabIndex = 11;
             this.labGiveChange.Text = "0.00";
             this.labGiveChange.TextAlign = ContentAlignment.MiddleRight;

@@ -150,6 +150,10 @@ namespace DRADELIN.Tests
             Assert.Equal("销售单信息-S0001", f.Text);
             var panel = f.Controls.Find("panelPay", true).Single();
             Assert.True(panel.Visible);
+            // The total and the change are tall enough for their bold font to be drawn, and the panel holds the whole control.
+            Func<string, Control> c = n => panel.Controls.Find(n, true).Single();
+            Assert.All(new[] { "labPayAmount", "labGiveChange" }, n => Assert.True(c(n).Height >= c(n).Font.Height));
+            Assert.True(panel.Height >= c("ucPay").Bottom);
             Assert.Equal(new[] { "100", "200", "现金：" }, new[] { Box(panel, "tAccountMinus").Text, Box(panel, "tPayCash").Text, Text(panel, "labCash") });
             Box(panel, "tAccountMinus").Text = "60";
             Box(panel, "tPayCash").Text = "260";
@@ -248,6 +252,8 @@ namespace DRADELIN.Tests
             Line(f).Cells["cReturnQuantity"].Value = "8";
             Assert.Equal(6.0, Convert.ToDouble(Line(f).Cells["cReturnQuantity"].Value));
             Assert.Equal("180", Text(f, "labSelectGoodsMoney"));
+            Line(f).Cells["cReturnQuantity"].Value = "0";
+            Assert.Equal("0", Text(f, "labSelectGoodsMoney"));
         }
     }
 }

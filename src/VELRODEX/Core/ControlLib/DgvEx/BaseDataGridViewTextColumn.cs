@@ -21,13 +21,13 @@ namespace VELRODEX.Core.ControlLib.DgvEx
         public TextType TextType { get; set; } = TextType.None;
 
         /// <summary>
-        /// 第 rowIndex 行的单元格是否有有效值：不为空、不是 InitValue 所给的占位值，数值类型的列须为数字
+        /// 第 rowIndex 行的单元格是否有有效值：不为空、不是表示未选的 -100，数值类型的列须为数字
         /// </summary>
         public bool ValueIsEffect(int rowIndex)
         {
             object value = DataGridView.Rows[rowIndex].Cells[Index].Value;
             string text = value == null || value == DBNull.Value ? "" : Convert.ToString(value, CultureInfo.InvariantCulture).Trim();
-            if (text == "" || text == Convert.ToString(InitValue))
+            if (text == "" || text == "-100")
                 return false;
             switch (TextType)
             {
