@@ -174,7 +174,7 @@ INSERT INTO Providers (FNo, FName, LinkMan, Tel, Phone, Address, AddUserID, AddU
 ('P0001', '广州服装厂', '王经理', '020-12345678', '13800000001', '广州市白云区', 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00'),
 ('P0002', '东莞鞋业', '陈经理', '0769-1234567', '13800000002', '东莞市', 1, 'admin', '2024-01-01 00:00:00', 1, 'admin', '2024-01-01 00:00:00');
 
--- 会员（issue 3）：会员等级为 CommonData 中 DataType='MemberType' 的 FValue，名称随之保存；
+-- 会员：会员等级为 CommonData 中 DataType='MemberType' 的 FValue，名称随之保存；
 -- OutStockMoneyAmount 等为 MembersBLL.Update...Amount 保存的统计金额
 CREATE TABLE Members (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -280,7 +280,7 @@ FROM V_Members v WHERE v.IsDel = 0;
 INSERT INTO CommonData (FName, FValue, DataType, RIndex, IsSystem) VALUES
     ('普通会员', 1, 'MemberType', 1, 1), ('银卡会员', 2, 'MemberType', 2, 0), ('金卡会员', 3, 'MemberType', 3, 0);
 
--- 进货（issue 7）：进货单及明细、进货入库单及明细；明细的商品资料取自 Goods
+-- 进货：进货单及明细、进货入库单及明细；明细的商品资料取自 Goods
 CREATE TABLE PurchaseOrder (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     FNo TEXT NOT NULL,
@@ -506,7 +506,7 @@ VALUES ('202401020001', '2024-01-02 00:00:00', 1, 1, '总仓', 2, '张三', 1, '
 INSERT INTO PurchaseInStockDetail (FNo, PurchaseOrderDetailID, GoodsID, PurchaseGoodsTypeID, PurchaseGoodsTypeText, QualityID, QualityName, Quantity, PriceCount)
 VALUES ('202401020001', 1, 1, 1, '正常进货', 1, '正常', 20, 600);
 
--- 领用单（issue 6）：BillType 为 BillTypes 的名称；OutStockProcess 为 Processes 的值（0 未完成、1 部分完成、2 已完成），
+-- 领用单：BillType 为 BillTypes 的名称；OutStockProcess 为 Processes 的值（0 未完成、1 部分完成、2 已完成），
 -- 文字随之保存；归还状态、取消归还为列表显示的文字
 CREATE TABLE StockOperateOrder (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -570,7 +570,7 @@ CREATE TABLE StockOperateOutDetail (
     Quantity REAL NOT NULL DEFAULT 0
 );
 
--- 销售（issue 8）：销售单及明细为 BUS_SALEORDER/BUS_SALEORDERDETAIL 中 BillType='SaleOrder' 的行（明细按 FNo 属于单据）；
+-- 销售：销售单及明细为 BUS_SALEORDER/BUS_SALEORDERDETAIL 中 BillType='SaleOrder' 的行（明细按 FNo 属于单据）；
 -- 销售出库单及明细（明细的商品资料取自 Goods）；销售结账（付款）单及各付款方式的明细（PayTypeID 为 PayMonth 的 FValue）；
 -- 销售退货单及明细（明细按 FNo 属于单据，SaleOutStockDetailID 为所退的出库明细）
 CREATE TABLE SaleOutStock (

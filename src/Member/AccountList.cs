@@ -538,6 +538,7 @@ namespace DRADELIN.Member
             this.dgvList.TabIndex = 1;
             this.dgvList.UniqueColumn = null;
             this.dgvList.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvList_CellClick);
+            this.dgvList.RowPrePaint += new System.Windows.Forms.DataGridViewRowPrePaintEventHandler(this.dgvList_RowPrePaint);
             // 
             // cNo
             // 

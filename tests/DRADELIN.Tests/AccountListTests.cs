@@ -27,7 +27,7 @@ namespace DRADELIN.Tests
         {
             int a = AddMember("001", "张三");
             int b = AddMember("002", "李四");
-            AddMember("003", "王五");
+            AddMember("003", "王五", isLock: 1);
             AddAccount(a, "InMoney", 10, 0);
             AddAccount(b, "InMoney", 80, 0);
             AddAccount(b, "SaleBill", 0, 5.5m);
@@ -37,6 +37,8 @@ namespace DRADELIN.Tests
             Assert.Equal("80.00", Column(dgv, "cInAcountMoneyAmount")[0]);
             Assert.Equal("5.50", Column(dgv, "cSaleOutAccountMoneyAmount")[0]);
             Assert.Equal("74.50", Column(dgv, "cAccontMoney")[0]);
+            dgv.Refresh();
+            Assert.Equal(new[] { false, false, true }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor == VELRODEX.Core.SystemConfig.Colors.Locked));
         }
 
         [Fact]

@@ -47,7 +47,7 @@ namespace DRADELIN.Tests
         [Fact]
         public void TheMemberWindowOpensThePhotoAccountAndRequisitionsOnlyForASavedMember()
         {
-            Exec("insert into Members (FNo, FName) values ('M1', '王五')");
+            Exec("insert into Members (FNo, FName) values ('M1', '王五'), ('M10', '赵六')");
             int id = System.Convert.ToInt32(Scalar("select ID from Members where FNo='M1'"));
             var blank = new Member.Modify();
             blank.Show();
@@ -57,11 +57,17 @@ namespace DRADELIN.Tests
             member.Show();
             var shown = new List<Form>();
             Run(Get<ToolStripButton>(member, "butRequst").PerformClick, onDialog: f => { shown.Add(f); f.Close(); });
-            Run(Get<ToolStripButton>(member, "butAccount").PerformClick, onDialog: f => { shown.Add(f); f.Close(); });
+            var accounts = new List<string>();
+            Run(Get<ToolStripButton>(member, "butAccount").PerformClick, onDialog: f =>
+            {
+                shown.Add(f);
+                accounts.AddRange(Get<DataGridView>(f, "dgvList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cNo"].Value.ToString()));
+                f.Close();
+            });
             Assert.IsType<StockManage.OperateRequstList>(shown[0]);
             Assert.Contains("MemberID=" + id, Get<QueryLib.UI.QOperateRequst>(shown[0], "qOperateRequst").GetWhere());
             Assert.IsType<Member.AccountList>(shown[1]);
-            Assert.Contains("M1", Get<QueryLib.UI.QMember>(shown[1], "memberInfoForQuery").GetWhere());
+            Assert.Equal(new[] { "M1" }, accounts);
 
             // The photo window hands back the ID of the picture it saved; the member keeps it.
             Run(Get<ToolStripButton>(member, "butPicture").PerformClick, onDialog: f =>

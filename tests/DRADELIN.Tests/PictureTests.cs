@@ -185,6 +185,7 @@ namespace DRADELIN.Tests
             Assert.Equal(Path.Combine(Dir, "PsnPicture", name), Get<BossPictureBox>(v, "picBox").ImageLocation);
             Assert.Equal(20, ((PictureBox)Get<BossPictureBox>(v, "picBox").Controls[0]).Image.Width);
             Assert.Equal(Scalar("select AddTime from Picture where ID=@p0", id), Get<Label>(v, "labAddDate").Text);
+            Assert.Equal("admin", Get<Label>(v, "labAddPsn").Text);
 
             Assert.Equal(new[] { "你确定要删除吗?", "删除成功！" }, Run(() => Click(v, "butDel")));
             Assert.Equal(id, v.ID);

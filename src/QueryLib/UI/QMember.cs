@@ -8,7 +8,7 @@ using VELRODEX.Core.ControlLib.ComboBoxEx;
 namespace DRADELIN.QueryLib.UI
 {
     /// <summary>
-    /// 会员查询条件：编号、名称、会员等级、性别、电话（电话或手机）、停用；
+    /// 会员查询条件：编号、名称、会员等级、性别、电话（电话或手机）、停用，调用方给的会员；
     /// GetWhere 返回以 " and " 开头的条件，没有条件时为 ""
     /// </summary>
     public class QMember : UserControl
@@ -19,6 +19,7 @@ namespace DRADELIN.QueryLib.UI
         private ComboBox cbSex = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
         private TextBox tPhone = new TextBox();
         private ComboBox cbIsLock = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+        private int _memberID;
 
         public QMember()
         {
@@ -57,6 +58,7 @@ namespace DRADELIN.QueryLib.UI
         {
             DataBind();
             tNo.Text = q.FNo;
+            _memberID = q.MemberID;
         }
 
         public string GetWhere()
@@ -74,6 +76,8 @@ namespace DRADELIN.QueryLib.UI
                 where += " and (Tel like '%" + Esc(tPhone.Text.Trim()) + "%' or Phone like '%" + Esc(tPhone.Text.Trim()) + "%')";
             if (cbIsLock.SelectedIndex > -1)
                 where += " and IsLock=" + cbIsLock.SelectedIndex;
+            if (_memberID > 0)
+                where += " and ID=" + _memberID;
             return where;
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using VELRODEX.Core;
@@ -10,6 +11,18 @@ namespace VELRODEX.BLL
     {
         public PictureBLL() : base(DBTables.Picture.ToString())
         {
+        }
+
+        /// <summary>
+        /// 一条图片记录；没有保存添加人名称时，AddUserName 为 AddUserID 所指用户的登录名
+        /// </summary>
+        public new DataTable GetDataByID(int id)
+        {
+            DataTable dt = base.GetDataByID(id);
+            foreach (DataRow r in dt.Rows)
+                if (Convert.ToString(r["AddUserName"]) == "")
+                    r["AddUserName"] = DBHelper.Scalar("select LoginName from Sys_Users where ID=@p0", r["AddUserID"]) ?? DBNull.Value;
+            return dt;
         }
 
         /// <summary>
