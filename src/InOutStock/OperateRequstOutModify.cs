@@ -53,7 +53,7 @@ namespace DRADELIN.InOutStock
             labMember.Text = _order.MemberNo + " " + _order.MemberName;
             dgvDetail.Rows.Clear();
             foreach (StockOperateOrderDetailModel l in _lines)
-                dgvDetail.Rows.Add(l.GoodsNo, l.GoodsName, l.UnitName, l.Quantity, l.OutQuantity, l.Quantity - l.OutQuantity, l.Quantity - l.OutQuantity);
+                dgvDetail.Rows.Add(l.GoodsNo, l.GoodsName, l.UnitName, l.Quantity, l.OutQuantity, l.Quantity - l.OutQuantity, (l.Quantity - l.OutQuantity).ToString(CultureInfo.InvariantCulture));
         }
 
         /// <summary>

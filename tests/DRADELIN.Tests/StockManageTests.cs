@@ -208,6 +208,15 @@ namespace DRADELIN.Tests
             string no = NewOrder("M001", (1, "3"));
             var o = new OperateRequstOutModify(Convert.ToInt32(Order("ID", no)));
             Main.OpenWindow(o);
+            // What is typed stays in the cell, so a cleared cell or text is refused by the window's own check.
+            var grid = Get<DataGridView>(o, "dgvDetail");
+            foreach (string typed in new[] { "", "abc" })
+            {
+                grid.CurrentCell = grid.Rows[0].Cells["cThisQuantity"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = typed;
+                Assert.Equal(new[] { "第1行 T恤 的出库数量不正确！" }, Click(o, "butOk"));
+            }
             Issue(o, "4");
             Assert.Equal(new[] { "第1行 T恤 的出库数量不能大于未出库数量 3！" }, Click(o, "butOk"));
             Issue(o, "0");
