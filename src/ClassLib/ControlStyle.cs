@@ -125,9 +125,9 @@ namespace DRADELIN.ClassLib
         {
             foreach (Control c in cf.Controls)
             {
-                // Only these container types are descended into. SplitContainer is not in the
-                // list, so its contents are not visited by this walk.
-                if (c is Panel || c is TabPage || c is TabControl || c is GroupBox)
+                // Only these container types are descended into. A SplitContainer's two panels are
+                // Panels.
+                if (c is Panel || c is TabPage || c is TabControl || c is GroupBox || c is SplitContainer)
                 {
                     if (c.Controls.Count > 0)
                     {

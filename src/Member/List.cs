@@ -431,18 +431,19 @@ namespace DRADELIN.Member
         /// </summary>
         private void butOk_Click(object sender, EventArgs e)
         {
-            // Advance the index only past unchecked rows: a picked row is removed from the grid,
-            // so the next row moves into the same index and must be checked without stepping on.
+            // Advance the index past unchecked rows and past rows that were not picked: a picked
+            // row is removed from the grid, so the next row moves into the same index and must be
+            // checked without stepping on.
             int i = 0;
             while (i < dgvList.Rows.Count)
             {
+                int rowCount = dgvList.Rows.Count;
                 if (cChecked.IsChecked(i))
                 {
-                    // On success this appends the id to _idStr and removes row i, which keeps the
-                    // loop above moving.
+                    // On success this appends the id to _idStr and removes row i.
                     GetMemberModel(i);
                 }
-                else
+                if (dgvList.Rows.Count == rowCount)
                 {
                     i++;
                 }

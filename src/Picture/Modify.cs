@@ -98,7 +98,7 @@ namespace DRADELIN.Picture
         {               
             string filePath = System.IO.Path.GetFileName(picBox.ImageLocation);
 
-            if (this._isLoadNewPicture && filePath != _defaultPicture)
+            if (this._isLoadNewPicture && filePath != System.IO.Path.GetFileName(_defaultPicture.Replace('\\', System.IO.Path.DirectorySeparatorChar)))
             {
                 filePath = _defaultFolderPath + DateTime.Now.ToBinary().ToString();
                 string extension = System.IO.Path.GetFileName(picBox.ImageLocation);
@@ -238,9 +238,9 @@ namespace DRADELIN.Picture
             if (_ID <= 0)
             {
                 exe = pictureBLL.Insert(picModel);
-                // The new ID is taken as the table's current maximum right after the insert. It is
-                // then passed to the caller through GetPictureModel.
-                _ID = VELRODEX.BLL.PublicMethods.GetMaxID(VELRODEX.Core.DBTables.Picture);
+                // The new ID comes back from a successful insert. It is then passed to the caller
+                // through GetPictureModel.
+                if (exe.IsSuccessed) _ID = Convert.ToInt32(exe.Message);
 
                 picModel.ID = _ID;
             }

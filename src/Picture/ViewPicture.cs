@@ -175,9 +175,9 @@ namespace DRADELIN.Picture
             {
                 if (_ID < 1)
                 {
-                    // After an insert, the id is read back as the table's largest ID, so callers
-                    // can get it through ID once the dialog closes.
-                    _ID = PublicMethods.GetMaxID(DBTables.Picture);
+                    // After an insert, the id comes back from the insert, so callers can get it
+                    // through ID once the dialog closes.
+                    _ID = Convert.ToInt32(info.Message);
                 }
 
                 this.DialogResult = DialogResult.OK;

@@ -472,9 +472,9 @@ namespace DRADELIN.PurchaseOrder
                 // If this bill's saved quantity plus the quantity returned elsewhere exceeds the
                 // received quantity, only the remainder is shown. Example: received 10, returned
                 // elsewhere 7, saved here 5. Since 12 > 10, the cell shows 3.
-                if ((quantityM + Convert.ToDouble(this.dgvList.Rows[i].Cells[cHaveReturnQuantity.Name].Value)) > modelDetail[i].Quantity)
+                if ((quantityM + Convert.ToDouble(this.dgvList.Rows[i].Cells[cHaveReturnQuantity.Name].Value)) > modelDetail[i].InQuantity)
                 {
-                    this.dgvList.Rows[i].Cells[cReturnQuantity.Name].Value = (modelDetail[i].Quantity) - Convert.ToDouble(this.dgvList.Rows[i].Cells[cHaveReturnQuantity.Name].Value);
+                    this.dgvList.Rows[i].Cells[cReturnQuantity.Name].Value = (modelDetail[i].InQuantity) - Convert.ToDouble(this.dgvList.Rows[i].Cells[cHaveReturnQuantity.Name].Value);
                 }
                 else {
                     this.dgvList.Rows[i].Cells[cReturnQuantity.Name].Value = quantityM;

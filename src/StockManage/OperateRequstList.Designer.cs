@@ -352,7 +352,7 @@ namespace DRADELIN.StockManage
             this.cMemberNo.DataPropertyName = "MemberNo";
             dataGridViewCellStyle38.BackColor = System.Drawing.Color.White;
             this.cMemberNo.DefaultCellStyle = dataGridViewCellStyle38;
-            this.cMemberNo.HeaderText = "归还日期";
+            this.cMemberNo.HeaderText = "会员编号";
             this.cMemberNo.InitTag = null;
             this.cMemberNo.InitValue = null;
             this.cMemberNo.IsSystemColumn = false;

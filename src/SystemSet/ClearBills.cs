@@ -56,8 +56,8 @@ namespace DRADELIN.SystemSet
 
             InitSystemBLL bll = new InitSystemBLL();
 
-            // Bills are cleared first. The member, supplier and goods steps run only when that
-            // succeeds.
+            // Bills are cleared first. Each later step runs only when the steps before it
+            // succeeded, and the first failure is shown.
             ExecuteInfo ei = bll.ClearBills();
 
             if (ei.IsSuccessed)
@@ -71,7 +71,9 @@ namespace DRADELIN.SystemSet
                 {
                     ei = bll.UpdateMembersAccount();//重置会员账户信息
                 }
-
+            }
+            if (ei.IsSuccessed)
+            {
                 //供应商
                 if (this.chkDelProviders.Checked)
                 {
@@ -81,13 +83,17 @@ namespace DRADELIN.SystemSet
                 {
                     ei = bll.UpdateProvidersAccount();//重置供应商账户信息
                 }
-
+            }
+            if (ei.IsSuccessed)
+            {
                 //物品
                 if (this.chkDelGoods.Checked)
                 {
                     ei = bll.DelGoods(); //删除物品
                 }
-
+            }
+            if (ei.IsSuccessed)
+            {
                 this.ShowSuccessMsg("删除成功！");
             }
             else

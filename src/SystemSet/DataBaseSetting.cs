@@ -299,8 +299,9 @@ namespace DRADELIN.SystemSet
                             // butResetPwd_Click uses for new and old, switches it back to the
                             // current one. For example, current 999999 and backup 666666 still
                             // gives 999999 after restore, so the password kept in LoginInfo.xml
-                            // stays valid.
-                            ssBll.ChangeDbPwd(oldPwd, dbPwd);
+                            // stays valid. If that fails, the catch below puts the previous database back.
+                            ExecuteInfo ei = ssBll.ChangeDbPwd(oldPwd, dbPwd);
+                            if (!ei.IsSuccessed) throw new Exception(ei.Message);
                         }
                     }
                     //记录还原后的数据库
@@ -333,7 +334,8 @@ namespace DRADELIN.SystemSet
                 }
                 catch (Exception ex)
                 {
-                    fs.Flush();
+                    // The stream is already closed when the failure comes after the file was read.
+                    if (fs.CanRead) fs.Flush();
                     reader.Close();
                     fs.Close();
                     // This undoes the move above and puts the previous database back over whatever

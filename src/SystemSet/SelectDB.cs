@@ -135,13 +135,16 @@ namespace DRADELIN.SystemSet
         private void butOk_Click(object sender, EventArgs e)
         {
             // The chosen path and password go into SystemConfig before the test query, and a null
-            // or empty user table counts as a failed connection.
+            // or empty user table counts as a failed connection, which puts the previous ones back.
+            string oldPath = SystemConfig.DataBase.DBPath, oldPwd = SystemConfig.DataBase.Pwd;
             SystemConfig.DataBase.DBPath = labDBPath.Text;
             SystemConfig.DataBase.Pwd = tDBPwd.Text;
             Sys_UsersBLL bll = new Sys_UsersBLL();
             DataTable dt = bll.GetData("");
             if (dt == null || dt.Rows.Count <= 0)
             {
+                SystemConfig.DataBase.DBPath = oldPath;
+                SystemConfig.DataBase.Pwd = oldPwd;
                 this.ShowErrorMsg("数据库连接失败！");
                 return;
             }
@@ -160,9 +163,14 @@ namespace DRADELIN.SystemSet
             xn.InnerText = pwdManager.Encode(tDBPwd.Text);
 
             // The file is written only after the test query returned rows.
-            xmlDoc.Save(_dbXMLSetFilePath);
-
-            SplashScreen.EndDisplay();
+            try
+            {
+                xmlDoc.Save(_dbXMLSetFilePath);
+            }
+            finally
+            {
+                SplashScreen.EndDisplay();
+            }
 
             this.RestartSystem("数据库路径已更改，软件需关闭后重新开启！");
         }

@@ -89,7 +89,7 @@ namespace DRADELIN.Tests
         }
 
         [Fact]
-        public void SelectDBRefusesAFileThatIsNotADatabaseAndWritesNothing()
+        public void SelectDBRefusesAFileThatIsNotADatabaseAndWritesNothingAndKeepsTheConnection()
         {
             string bad = Path.Combine(Dir, "bad.mdb");
             File.WriteAllText(bad, "not a database");
@@ -102,6 +102,8 @@ namespace DRADELIN.Tests
 
             Assert.Equal(new[] { "数据库连接失败！" }, msgs);
             Assert.Equal(before, File.ReadAllText(LoginXml));
+            Assert.Equal(DbPath, SystemConfig.DataBase.DBPath);
+            Assert.NotNull(new Sys_UsersBLL().GetData(""));
         }
 
         [Fact]

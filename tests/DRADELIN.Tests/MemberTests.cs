@@ -290,6 +290,15 @@ namespace DRADELIN.Tests
             Assert.False(check.IsChecked(0));
             Get<ToolStripButton>(list, "butRefresh").PerformClick();
             Assert.Equal(new[] { "004" }, Column(dgv, "cNo"));
+
+            // Without a callback a ticked member stays in the list and the button returns.
+            var none = new List(new Q_Member());
+            none.Show();
+            ClickCell(Get<BossDataGridView>(none, "dgvList"), 0, Get<BossDataGridViewCheckBoxColumn>(none, "cChecked"));
+            var ok = new System.Threading.Thread(() => Call(none, "butOk_Click", null, EventArgs.Empty)) { IsBackground = true };
+            ok.Start();
+            Assert.True(ok.Join(5000));
+            Assert.Equal(4, Get<BossDataGridView>(none, "dgvList").Rows.Count);
         }
 
         [Fact]

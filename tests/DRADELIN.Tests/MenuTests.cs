@@ -14,6 +14,18 @@ namespace DRADELIN.Tests
     public class MenuTests : AppTest
     {
         [Fact]
+        public void AReadOnlyFormLocksTheEditorsInsideASplitContainer()
+        {
+            var f = new VELRODEX.Core.ControlLib.FormEx.BaseForm();
+            var split = new SplitContainer();
+            var box = new BossTextBox();
+            split.Panel2.Controls.Add(box);
+            f.Controls.Add(split);
+            new ClassLib.ControlStyle(f).SetReadOnly(true);
+            Assert.True(box.ReadOnly);
+        }
+
+        [Fact]
         public void CommonDataEntriesOpenThePickedEntryOrANewOne()
         {
             var opened = new List<string>();

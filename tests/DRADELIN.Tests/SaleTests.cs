@@ -155,6 +155,8 @@ namespace DRADELIN.Tests
             Assert.All(new[] { "labPayAmount", "labGiveChange" }, n => Assert.True(c(n).Height >= c(n).Font.Height));
             Assert.True(panel.Height >= c("ucPay").Bottom);
             Assert.Equal(new[] { "100", "200", "现金：" }, new[] { Box(panel, "tAccountMinus").Text, Box(panel, "tPayCash").Text, Text(panel, "labCash") });
+            // A cleared deduction counts as 0 and later changes are still computed.
+            Box(panel, "tAccountMinus").Text = "";
             Box(panel, "tAccountMinus").Text = "60";
             Box(panel, "tPayCash").Text = "260";
             Assert.Equal(new[] { "320", "20", "300", "350", "40" },
@@ -199,6 +201,8 @@ namespace DRADELIN.Tests
         [Fact]
         public void AReturnRefundsPartToTheAccountDeductsPointsAndIsReopenedForEditing()
         {
+            // An earlier out-stock bill, so that the order's and the bill's IDs differ.
+            Exec("insert into SaleOutStock (FNo, SaleOrderID) values ('O0000', 0)");
             int order = InsertOrder(out int member, out int outStock);
             var pay = Open(new PayMoneyModify((double)order));
             Box(pay, "tAccountMinus").Text = "0";
@@ -254,6 +258,11 @@ namespace DRADELIN.Tests
             Assert.Equal("180", Text(f, "labSelectGoodsMoney"));
             Line(f).Cells["cReturnQuantity"].Value = "0";
             Assert.Equal("0", Text(f, "labSelectGoodsMoney"));
+
+            // A refresh of its own out-stock bill reloads an open return with what that bill has left.
+            f = Open(new ReturnGoodsModify(ret));
+            Main.SendMsg(EventMsgs.SyncInfoRefresh, outStock);
+            Assert.Equal(6.0, Convert.ToDouble(Line(f).Cells["cReturnQuantity"].Value));
         }
     }
 }

@@ -130,6 +130,23 @@ namespace DRADELIN.Tests
         }
 
         [Fact]
+        public void ARestoreWhosePasswordCannotBeSetPutsThePreviousDatabaseBack()
+        {
+            string other = Path.Combine(Dir, "other.mdb");
+            File.Copy(DbPath, other);
+            using (var con = DBHelper.Open(other, ""))
+                DBHelper.Pragma(con, "rekey", "xx");
+            // The backup names a password that its database does not have.
+            string file = Path.Combine(Dir, "d.back");
+            var pm = new PwdManager();
+            WriteBackup(file, new DBBackupModel { AddTime = "x", DBPwd = pm.Encode("pw"), DBVersion = "1.0.0.0", ProcessorID = pm.Encode(ComputerDevices.GetProcessor()) }, File.ReadAllBytes(other));
+
+            var msgs = Run(() => Get<Button>(OpenSetting(), "butRecoverDb").PerformClick(), onDialog: d => PickFile(d, file));
+            Assert.StartsWith("数据库还原失败！", msgs.Last());
+            Assert.Equal("个", FName(1));
+        }
+
+        [Fact]
         public void RestoreRefusesAFileThatIsNotABackupAndAnyOtherOpenWindow()
         {
             string file = Path.Combine(Dir, "c.back");
