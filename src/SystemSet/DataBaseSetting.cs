@@ -299,7 +299,8 @@ namespace DRADELIN.SystemSet
                             // butResetPwd_Click uses for new and old, switches it back to the
                             // current one. For example, current 999999 and backup 666666 still
                             // gives 999999 after restore, so the password kept in LoginInfo.xml
-                            // stays valid. If that fails, the catch below puts the previous database back.
+                            // stays valid. If that fails, the catch below puts the previous
+                            // database back.
                             ExecuteInfo ei = ssBll.ChangeDbPwd(oldPwd, dbPwd);
                             if (!ei.IsSuccessed) throw new Exception(ei.Message);
                         }
