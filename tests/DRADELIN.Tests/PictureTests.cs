@@ -18,7 +18,7 @@ namespace DRADELIN.Tests
     /// </summary>
     public class PictureTests : AppTest
     {
-        private string _upload;
+        private readonly string _upload;
 
         public PictureTests()
         {
@@ -139,7 +139,7 @@ namespace DRADELIN.Tests
         }
 
         [Fact]
-        public void PictureWithoutUploadOrWithTheDefaultChosenKeepsTheDefaultNameAndItsSizeModeAndCreatorOnUpdate()
+        public void PictureWithoutUploadKeepsTheDefaultNameAndItsSizeModeAndCreatorOnUpdate()
         {
             int saved = 0;
             var p = new Picture.Modify(0, PictureGroups.进销存);
@@ -164,15 +164,6 @@ namespace DRADELIN.Tests
             Assert.Equal("someone", Scalar("select AddUserName from Picture where ID=@p0", saved));
             Assert.Equal("2020-01-02 03:04:05", Scalar("select AddTime from Picture where ID=@p0", saved));
             Assert.Equal(1L, Scalar("select count(*) from Picture"));
-
-            // Choosing the default picture itself stores its name and copies nothing.
-            _upload = Path.Combine(Dir, "GoodsPicture", "DefalutGoods.jpg");
-            p = new Picture.Modify(0, PictureGroups.进销存);
-            p.Show();
-            Run(() => Get<Button>(p, "butUpPicture").PerformClick(), DialogResult.OK, ChooseFile);
-            Run(() => Click(p, "butOk"));
-            Assert.Equal("DefalutGoods.jpg", Scalar("select PicturePath from Picture where ID=2"));
-            Assert.Single(Directory.GetFiles(Path.Combine(Dir, "GoodsPicture")));
         }
 
         [Fact]

@@ -121,6 +121,9 @@ namespace DRADELIN.Tests
             string second = Ctl(Save(f), "labNo").Text;
             Assert.Equal(new[] { second, first }, Column(list, "cNo"));
             Assert.Equal(new[] { "赵六", "王五" }, Column(list, "cMemberName"));
+            // The member number column is headed as such.
+            Assert.Equal(new[] { "M002", "M001" }, Column(list, "cMemberNo"));
+            Assert.Equal("会员编号", Get<BossDataGridView>(list, "dgvList").Columns["cMemberNo"].HeaderText);
 
             Exec("update StockOperateOrder set ActDate='2024-03-09 00:00:00' where FNo=@p0", first);
             Click(list, "butRefresh");
