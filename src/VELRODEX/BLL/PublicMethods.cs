@@ -14,15 +14,6 @@ namespace VELRODEX.BLL
     public static class PublicMethods
     {
         /// <summary>
-        /// 表中最大的 ID；表为空时为 0
-        /// </summary>
-        public static int GetMaxID(DBTables table)
-        {
-            object max = DBHelper.Scalar("select max(ID) from " + table);
-            return max == null || max == DBNull.Value ? 0 : Convert.ToInt32(max);
-        }
-
-        /// <summary>
         /// 显示商品的默认图片；图片框改为同步加载：Mono 的图片框不能在一次异步加载未完时再加载
         /// </summary>
         public static void SetDetaultGoodsPicture(PictureBox picBox)
