@@ -79,15 +79,15 @@ namespace DRADELIN.SaleOrder
             {
                 PaySaleOrderModel inputData = this.GetInputData(saleOrderModel);
                 PaySaleOrderBLL bll = new PaySaleOrderBLL();
-                PaySaleOrderDetailBLL bll2 = new PaySaleOrderDetailBLL();
-                OleDbCommandList list = new OleDbCommandList();
-                list.Add(bll.GetInsertCommand(inputData));
+                PaySaleOrderDetailBLL detailBLL = new PaySaleOrderDetailBLL();
+                OleDbCommandList cmdList = new OleDbCommandList();
+                cmdList.Add(bll.GetInsertCommand(inputData));
                 if (Convert.ToDecimal(this.tPayCash.Text) > 0M)
                 {
-                    list.Add(bll2.GetInsertCommand(this.GetDetailData(inputData.FNo, saleOrderModel.ID)));
+                    cmdList.Add(detailBLL.GetInsertCommand(this.GetDetailData(inputData.FNo, saleOrderModel.ID)));
                 }
                 int sourceBillID = 0;
-                info = bll.Inser(list, inputData.FNo, out sourceBillID);
+                info = bll.Inser(cmdList, inputData.FNo, out sourceBillID);
                 if (info.IsSuccessed)
                 {
                     // The member's stored payment total and the main window are refreshed only
@@ -96,7 +96,7 @@ namespace DRADELIN.SaleOrder
                     if (this.chkPrintBill.Checked)
                     {
                         // The receipt is printed for the ID returned by the insert.
-                        new PayMoneyPrintSet(sourceBillID).Show(base.FindForm());
+                        new PayMoneyPrintSet(sourceBillID).Show(this.FindForm());
                     }
                     GlobalData.MainForm.SendMsg(EventMsgs.Updatemoneyamount);
                 }
@@ -116,13 +116,13 @@ namespace DRADELIN.SaleOrder
             this.tPayCash.LostFocus += new EventHandler(this.MoneyChanged);
             this.tPayCash.TextChanged += new EventHandler(this.MoneyChanged);
             this.CaculateGiveChange();
-            Sys_SettingBLL sys_settingbll = new Sys_SettingBLL();
-            string str = sys_settingbll.GetValue("QuickSaleOrderPay", "QuickPay");
+            Sys_SettingBLL settingBLL = new Sys_SettingBLL();
+            string setting = settingBLL.GetValue("QuickSaleOrderPay", "QuickPay");
             // A stored 1 ticks the box and any other non-empty value clears it. An empty value
             // leaves the designer default.
-            if (str.Length > 0)
+            if (setting.Length > 0)
             {
-                if (Convert.ToInt32(str) == 1)
+                if (Convert.ToInt32(setting) == 1)
                 {
                     this.chkPayMoney.Checked = true;
                 }
@@ -131,10 +131,10 @@ namespace DRADELIN.SaleOrder
                     this.chkPayMoney.Checked = false;
                 }
             }
-            str = sys_settingbll.GetValue("QuickSaleOrderPay", "PrintBill");
-            if (str.Length > 0)
+            setting = settingBLL.GetValue("QuickSaleOrderPay", "PrintBill");
+            if (setting.Length > 0)
             {
-                if (Convert.ToInt32(str) == 1)
+                if (Convert.ToInt32(setting) == 1)
                 {
                     this.chkPrintBill.Checked = true;
                 }
@@ -145,25 +145,25 @@ namespace DRADELIN.SaleOrder
             }
             // The first row is taken as a fallback, and the first row flagged IsDef = 1 replaces
             // it. With no rows the cash input is hidden.
-            DataTable dataWithOutLock = new CommonDataBLL(CommonDataTypes.PayMonth).GetDataWithOutLock();
-            if (dataWithOutLock.Rows.Count > 0)
+            DataTable payTypes = new CommonDataBLL(CommonDataTypes.PayMonth).GetDataWithOutLock();
+            if (payTypes.Rows.Count > 0)
             {
-                for (int i = 0; i < dataWithOutLock.Rows.Count; i++)
+                for (int i = 0; i < payTypes.Rows.Count; i++)
                 {
                     if (i == 0)
                     {
-                        this.labCash.Text = string.Format("{0}：", dataWithOutLock.Rows[i]["FName"].ToString());
-                        this.labCash.Tag = dataWithOutLock.Rows[i]["FValue"].ToString();
-                        if (Convert.ToInt32(dataWithOutLock.Rows[i]["IsDef"].ToString()) == 1)
+                        this.labCash.Text = string.Format("{0}：", payTypes.Rows[i]["FName"].ToString());
+                        this.labCash.Tag = payTypes.Rows[i]["FValue"].ToString();
+                        if (Convert.ToInt32(payTypes.Rows[i]["IsDef"].ToString()) == 1)
                         {
                             break;
                         }
                         continue;
                     }
-                    if (Convert.ToInt32(dataWithOutLock.Rows[i]["IsDef"].ToString()) == 1)
+                    if (Convert.ToInt32(payTypes.Rows[i]["IsDef"].ToString()) == 1)
                     {
-                        this.labCash.Text = string.Format("{0}：", dataWithOutLock.Rows[i]["FName"].ToString());
-                        this.labCash.Tag = dataWithOutLock.Rows[i]["FValue"].ToString();
+                        this.labCash.Text = string.Format("{0}：", payTypes.Rows[i]["FName"].ToString());
+                        this.labCash.Tag = payTypes.Rows[i]["FValue"].ToString();
                         break;
                     }
                 }
@@ -193,7 +193,6 @@ namespace DRADELIN.SaleOrder
         /// </summary>
         public string CheckInputData()
         {
-            string str = "";
             if (this.chkPayMoney.Checked)
             {
                 if (!this.tAccountMinus.ValueIsEffect())
@@ -218,7 +217,7 @@ namespace DRADELIN.SaleOrder
                     return "积分有误！";
                 }
             }
-            return str;
+            return "";
         }
 
         private void chkPayMoney_CheckedChanged(object sender, EventArgs e)
@@ -332,7 +331,7 @@ namespace DRADELIN.SaleOrder
             this.label18 = new Label();
             this.toolTip1 = new ToolTip(this.components);
             this.groupBox1.SuspendLayout();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.groupBox1.Controls.Add(this.chkPrintBill);
             this.groupBox1.Controls.Add(this.chkPayMoney);
             this.groupBox1.Controls.Add(this.label20);
@@ -355,173 +354,173 @@ namespace DRADELIN.SaleOrder
             this.groupBox1.Controls.Add(this.label18);
             this.groupBox1.Location = new Point(4, 1);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new Size(0x20d, 0x65);
+            this.groupBox1.Size = new Size(525, 101);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.TabStop = false;
             this.chkPrintBill.AutoSize = true;
-            this.chkPrintBill.Location = new Point(0xcb, 1);
+            this.chkPrintBill.Location = new Point(203, 1);
             this.chkPrintBill.Name = "chkPrintBill";
-            this.chkPrintBill.Size = new Size(0x48, 0x10);
-            this.chkPrintBill.TabIndex = 0x12;
+            this.chkPrintBill.Size = new Size(72, 16);
+            this.chkPrintBill.TabIndex = 18;
             this.chkPrintBill.Text = "打印小票";
             this.chkPrintBill.UseVisualStyleBackColor = true;
             this.chkPrintBill.CheckedChanged += new EventHandler(this.chkPayMoney_CheckedChanged);
             this.chkPayMoney.AutoSize = true;
-            this.chkPayMoney.Location = new Point(0x18, 1);
+            this.chkPayMoney.Location = new Point(24, 1);
             this.chkPayMoney.Name = "chkPayMoney";
-            this.chkPayMoney.Size = new Size(0x4e, 0x10);
-            this.chkPayMoney.TabIndex = 0x12;
+            this.chkPayMoney.Size = new Size(78, 16);
+            this.chkPayMoney.TabIndex = 18;
             this.chkPayMoney.Text = "付款/结账";
             this.chkPayMoney.UseVisualStyleBackColor = true;
             this.chkPayMoney.CheckedChanged += new EventHandler(this.chkPayMoney_CheckedChanged);
             this.label20.AutoSize = true;
-            this.label20.Location = new Point(0xc9, 0x4e);
+            this.label20.Location = new Point(201, 78);
             this.label20.Name = "label20";
-            this.label20.Size = new Size(0x41, 12);
+            this.label20.Size = new Size(65, 12);
             this.label20.TabIndex = 14;
             this.label20.Text = "本次积分：";
             this.tActPoints.AllowNull = false;
-            this.tActPoints.BackColor = Color.FromArgb(0xff, 230, 230);
+            this.tActPoints.BackColor = Color.FromArgb(255, 230, 230);
             this.tActPoints.ChageEnterToTab = true;
             this.tActPoints.DataType = TextType.Money;
-            this.tActPoints.Location = new Point(0x10f, 0x4a);
+            this.tActPoints.Location = new Point(271, 74);
             this.tActPoints.MaxLength = 50;
             this.tActPoints.Name = "tActPoints";
-            this.tActPoints.Size = new Size(0x49, 0x15);
+            this.tActPoints.Size = new Size(73, 21);
             this.tActPoints.TabIndex = 15;
             this.tActPoints.Text = "0";
             this.tActPoints.TextAlign = HorizontalAlignment.Right;
             this.tActPoints.TextChanged += new EventHandler(this.tActPoints_TextChanged);
             this.label17.AutoSize = true;
-            this.label17.Location = new Point(0x179, 0x17);
+            this.label17.Location = new Point(377, 23);
             this.label17.Name = "label17";
-            this.label17.Size = new Size(0x41, 12);
+            this.label17.Size = new Size(65, 12);
             this.label17.TabIndex = 4;
             this.label17.Text = "账户余额：";
             this.label8.AutoSize = true;
-            this.label8.Location = new Point(0x22, 0x4e);
+            this.label8.Location = new Point(34, 78);
             this.label8.Name = "label8";
-            this.label8.Size = new Size(0x35, 12);
+            this.label8.Size = new Size(53, 12);
             this.label8.TabIndex = 12;
             this.label8.Text = "原积分：";
-            this.labAccountBalance.Location = new Point(0x1be, 0x17);
+            this.labAccountBalance.Location = new Point(446, 23);
             this.labAccountBalance.Name = "labAccountBalance";
-            this.labAccountBalance.Size = new Size(0x3b, 12);
+            this.labAccountBalance.Size = new Size(59, 12);
             this.labAccountBalance.TabIndex = 5;
             this.labAccountBalance.Text = "0.00";
             this.labAccountBalance.TextAlign = ContentAlignment.MiddleRight;
-            this.labPointsAmount.Location = new Point(0x5b, 0x4e);
+            this.labPointsAmount.Location = new Point(91, 78);
             this.labPointsAmount.Name = "labPointsAmount";
-            this.labPointsAmount.Size = new Size(0x49, 12);
+            this.labPointsAmount.Size = new Size(73, 12);
             this.labPointsAmount.TabIndex = 13;
             this.labPointsAmount.Text = "0.00";
             this.labPointsAmount.TextAlign = ContentAlignment.MiddleRight;
             this.label15.AutoSize = true;
-            this.label15.Location = new Point(0x16, 0x17);
+            this.label15.Location = new Point(22, 23);
             this.label15.Name = "label15";
-            this.label15.Size = new Size(0x41, 12);
+            this.label15.Size = new Size(65, 12);
             this.label15.TabIndex = 0;
             this.label15.Text = "账户金额：";
             this.label22.AutoSize = true;
-            this.label22.Location = new Point(0x185, 0x4e);
+            this.label22.Location = new Point(389, 78);
             this.label22.Name = "label22";
-            this.label22.Size = new Size(0x35, 12);
-            this.label22.TabIndex = 0x10;
+            this.label22.Size = new Size(53, 12);
+            this.label22.TabIndex = 16;
             this.label22.Text = "现积分：";
-            this.labAccountMoney.Location = new Point(0x5b, 0x17);
+            this.labAccountMoney.Location = new Point(91, 23);
             this.labAccountMoney.Name = "labAccountMoney";
-            this.labAccountMoney.Size = new Size(0x49, 12);
+            this.labAccountMoney.Size = new Size(73, 12);
             this.labAccountMoney.TabIndex = 1;
             this.labAccountMoney.Text = "0.00";
             this.labAccountMoney.TextAlign = ContentAlignment.MiddleRight;
-            this.labNewPoints.Location = new Point(0x1be, 0x4e);
+            this.labNewPoints.Location = new Point(446, 78);
             this.labNewPoints.Name = "labNewPoints";
-            this.labNewPoints.Size = new Size(0x3b, 12);
-            this.labNewPoints.TabIndex = 0x11;
+            this.labNewPoints.Size = new Size(59, 12);
+            this.labNewPoints.TabIndex = 17;
             this.labNewPoints.Text = "0.00";
             this.labNewPoints.TextAlign = ContentAlignment.MiddleRight;
             this.tPayCash.AllowNull = false;
-            this.tPayCash.BackColor = Color.FromArgb(0xff, 230, 230);
+            this.tPayCash.BackColor = Color.FromArgb(255, 230, 230);
             this.tPayCash.ChageEnterToTab = true;
             this.tPayCash.DataType = TextType.Money;
-            this.tPayCash.Font = new Font("宋体", 9f, FontStyle.Bold, GraphicsUnit.Point, 0x86);
+            this.tPayCash.Font = new Font("宋体", 9f, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.tPayCash.ForeColor = Color.Blue;
-            this.tPayCash.Location = new Point(0x5b, 0x2f);
+            this.tPayCash.Location = new Point(91, 47);
             this.tPayCash.MaxLength = 50;
             this.tPayCash.Name = "tPayCash";
-            this.tPayCash.Size = new Size(0x49, 0x15);
+            this.tPayCash.Size = new Size(73, 21);
             this.tPayCash.TabIndex = 7;
             this.tPayCash.Text = "0";
             this.tPayCash.TextAlign = HorizontalAlignment.Right;
             this.tPayCash.DoubleClick += new EventHandler(this.butPayAll_Click);
             this.labCash.AutoSize = true;
-            this.labCash.Location = new Point(0x2e, 0x33);
+            this.labCash.Location = new Point(46, 51);
             this.labCash.Name = "labCash";
-            this.labCash.Size = new Size(0x29, 12);
+            this.labCash.Size = new Size(41, 12);
             this.labCash.TabIndex = 6;
             this.labCash.Text = "现金：";
             this.labCash.TextAlign = ContentAlignment.MiddleRight;
             this.tAccountMinus.AllowNull = false;
-            this.tAccountMinus.BackColor = Color.FromArgb(0xff, 230, 230);
+            this.tAccountMinus.BackColor = Color.FromArgb(255, 230, 230);
             this.tAccountMinus.ChageEnterToTab = true;
             this.tAccountMinus.DataType = TextType.Money;
-            this.tAccountMinus.Font = new Font("宋体", 9f, FontStyle.Bold, GraphicsUnit.Point, 0x86);
+            this.tAccountMinus.Font = new Font("宋体", 9f, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.tAccountMinus.ForeColor = Color.Blue;
-            this.tAccountMinus.Location = new Point(270, 0x13);
+            this.tAccountMinus.Location = new Point(270, 19);
             this.tAccountMinus.MaxLength = 50;
             this.tAccountMinus.Name = "tAccountMinus";
-            this.tAccountMinus.Size = new Size(0x49, 0x15);
+            this.tAccountMinus.Size = new Size(73, 21);
             this.tAccountMinus.TabIndex = 3;
             this.tAccountMinus.Text = "0";
             this.tAccountMinus.TextAlign = HorizontalAlignment.Right;
             this.tAccountMinus.DoubleClick += new EventHandler(this.butPayAll_Click);
             this.label4.AutoSize = true;
-            this.label4.Location = new Point(0xc9, 0x17);
+            this.label4.Location = new Point(201, 23);
             this.label4.Name = "label4";
-            this.label4.Size = new Size(0x41, 12);
+            this.label4.Size = new Size(65, 12);
             this.label4.TabIndex = 2;
             this.label4.Text = "账户扣款：";
             this.label12.AutoSize = true;
-            this.label12.Location = new Point(0x191, 0x33);
+            this.label12.Location = new Point(401, 51);
             this.label12.Name = "label12";
-            this.label12.Size = new Size(0x29, 12);
+            this.label12.Size = new Size(41, 12);
             this.label12.TabIndex = 10;
             this.label12.Text = "找零：";
-            this.labPayAmount.Font = new Font("宋体", 9f, FontStyle.Bold, GraphicsUnit.Point, 0x86);
+            this.labPayAmount.Font = new Font("宋体", 9f, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.labPayAmount.ForeColor = Color.Blue;
-            this.labPayAmount.Location = new Point(0x10f, 0x33);
+            this.labPayAmount.Location = new Point(271, 51);
             this.labPayAmount.Name = "labPayAmount";
-            this.labPayAmount.Size = new Size(0x48, 16);
+            this.labPayAmount.Size = new Size(72, 16);
             this.labPayAmount.TabIndex = 9;
             this.labPayAmount.Text = "0.00";
             this.labPayAmount.TextAlign = ContentAlignment.MiddleRight;
-            this.labGiveChange.Font = new Font("宋体", 9f, FontStyle.Bold, GraphicsUnit.Point, 0x86);
+            this.labGiveChange.Font = new Font("宋体", 9f, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.labGiveChange.ForeColor = Color.Red;
-            this.labGiveChange.Location = new Point(0x1be, 0x33);
+            this.labGiveChange.Location = new Point(446, 51);
             this.labGiveChange.Name = "labGiveChange";
-            this.labGiveChange.Size = new Size(0x3b, 16);
+            this.labGiveChange.Size = new Size(59, 16);
             this.labGiveChange.TabIndex = 11;
             this.labGiveChange.Text = "0.00";
             this.labGiveChange.TextAlign = ContentAlignment.MiddleRight;
             this.label18.AutoSize = true;
-            this.label18.Location = new Point(0xc9, 0x33);
+            this.label18.Location = new Point(201, 51);
             this.label18.Name = "label18";
-            this.label18.Size = new Size(0x41, 12);
+            this.label18.Size = new Size(65, 12);
             this.label18.TabIndex = 8;
             this.label18.Text = "付款合计：";
-            base.AutoScaleDimensions = new SizeF(6f, 12f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.Controls.Add(this.groupBox1);
-            base.Name = "UCPaySaleOrderMoney";
-            base.Size = new Size(532, 0x6a);
+            this.AutoScaleDimensions = new SizeF(6f, 12f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.Controls.Add(this.groupBox1);
+            this.Name = "UCPaySaleOrderMoney";
+            this.Size = new Size(532, 106);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         protected void InitUI()
         {
-            this.toolTip1.AutoPopDelay = 0x1388;
+            this.toolTip1.AutoPopDelay = 5000;
             this.toolTip1.InitialDelay = 10;
             this.toolTip1.ReshowDelay = 10;
             this.toolTip1.ShowAlways = true;
@@ -560,13 +559,9 @@ namespace DRADELIN.SaleOrder
         /// </summary>
         public void SaveSetting()
         {
-            int num = this.chkPayMoney.Checked ? 1 : 0;
-            string str = num.ToString();
-            Sys_SettingBLL sys_settingbll = new Sys_SettingBLL();
-            sys_settingbll.UpdateValue("QuickSaleOrderPay", "QuickPay", str);
-            num = this.chkPrintBill.Checked ? 1 : 0;
-            str = num.ToString();
-            sys_settingbll.UpdateValue("QuickSaleOrderPay", "PrintBill", str);
+            Sys_SettingBLL settingBLL = new Sys_SettingBLL();
+            settingBLL.UpdateValue("QuickSaleOrderPay", "QuickPay", (this.chkPayMoney.Checked ? 1 : 0).ToString());
+            settingBLL.UpdateValue("QuickSaleOrderPay", "PrintBill", (this.chkPrintBill.Checked ? 1 : 0).ToString());
         }
 
         private void tActPoints_TextChanged(object sender, EventArgs e)
@@ -584,14 +579,14 @@ namespace DRADELIN.SaleOrder
         {
             // The account covers as much of the order as its balance allows and cash covers the
             // rest. Example: order 100, balance 30 gives deduction 30 and cash 70.
-            double colMoney = PayMoneyCalculate.AccountMinus(this._colMoney, Convert.ToDouble(this.labAccountMoney.Text));
-            this._accountMinus = colMoney;
-            this.tAccountMinus.Text = colMoney.ToString();
+            double accountMinus = PayMoneyCalculate.AccountMinus(this._colMoney, Convert.ToDouble(this.labAccountMoney.Text));
+            this._accountMinus = accountMinus;
+            this.tAccountMinus.Text = accountMinus.ToString();
             // With no payment types configured the cash box is hidden, so cash stays 0 and only
             // the account is prefilled.
             if (this.tPayCash.Visible)
             {
-                this.tPayCash.Text = (this._colMoney - colMoney).ToString();
+                this.tPayCash.Text = (this._colMoney - accountMinus).ToString();
             }
             else
             {
