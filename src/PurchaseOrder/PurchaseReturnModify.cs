@@ -351,7 +351,7 @@ namespace DRADELIN.PurchaseOrder
 
             this.labProviderName.Text = model.ProviderName;
             this.labProviderName.Tag = model.ProviderID;
-            SaleOrderDetailBLL bll2 = new SaleOrderDetailBLL();
+            SaleOrderDetailBLL bllSaleOrderDetail = new SaleOrderDetailBLL();
             VV_PurchaseInStockDetailBLL vdb = new VV_PurchaseInStockDetailBLL();
             VV_PurchaseInStockDetailModel[] modelDetail = vdb.GetModel(vdb.GetData("FNo='" + EscapeSql(model.FNo) + "'"));
             // With no detail result, the grid keeps its current rows.
@@ -392,7 +392,7 @@ namespace DRADELIN.PurchaseOrder
                 this.dgvList.Rows[i].Cells[cQuantity.Name].Value = modelDetail[i].Quantity;
                 // An empty bill number is passed here. The edit path passes its own bill number
                 // instead.
-                this.dgvList.Rows[i].Cells[cHaveReturnQuantity.Name].Value = bll2.GetPurchaseHaveReturnQuantity(modelDetail[i].ID, "");
+                this.dgvList.Rows[i].Cells[cHaveReturnQuantity.Name].Value = bllSaleOrderDetail.GetPurchaseHaveReturnQuantity(modelDetail[i].ID, "");
                 // Starting at 0 keeps every row unavailable until a quantity is entered.
                 this.dgvList.Rows[i].Cells[cReturnQuantity.Name].Value = 0;
             }
@@ -415,8 +415,7 @@ namespace DRADELIN.PurchaseOrder
             // on it.
             _inStockOrderID = model.SourceBillID;
             labNo.Text = model.FNo;
-            string tStr2 = "进货退货单修改-" + model.FNo;
-            this.SetWindowTitle(tStr2);
+            this.SetWindowTitle("进货退货单修改-" + model.FNo);
             labStockName.Text = "";
             labInStockOrderNo.Text = "";
             labInStockDate.Text = "";
@@ -428,7 +427,7 @@ namespace DRADELIN.PurchaseOrder
             labPurchaseOrderNo.Tag = model.PurchaseOrderID;
             this.tRemark.Text = model.Remark;
             V_PurchaseReturnDetailBLL bllDetail = new V_PurchaseReturnDetailBLL();
-            SaleOrderDetailBLL bll2 = new SaleOrderDetailBLL();
+            SaleOrderDetailBLL bllSaleOrderDetail = new SaleOrderDetailBLL();
             V_PurchaseInStockDetailBLL vdb = new V_PurchaseInStockDetailBLL();
             V_PurchaseInStockDetailModel[] modelDetail = vdb.GetModel(vdb.GetData("FNo='" + EscapeSql(model.FNo) + "'"));
             if (modelDetail == null) { return; }
@@ -463,23 +462,23 @@ namespace DRADELIN.PurchaseOrder
                 this.dgvList.Rows[i].Cells[cGoodsID.Name].Value = modelDetail[i].GoodsID;
                 this.dgvList.Rows[i].Cells[cInStockPriceAmount.Name].Value = modelDetail[i].InPriceCount;
                 this.dgvList.Rows[i].Cells[cQuantity.Name].Value = modelDetail[i].InQuantity;
-                double quantityM = 0;
-                int idMM = 0;
+                double returnQuantity = 0;
+                int returnDetailID = 0;
                 // The out values fill this row's return quantity and its cId. The cId decides
                 // between update and insert on save.
-                bll2.GetPurchaseReturnQuantity(modelDetail[i].ID, model.FNo, out quantityM, out idMM);
-                this.dgvList.Rows[i].Cells[cHaveReturnQuantity.Name].Value = bll2.GetPurchaseHaveReturnQuantity(modelDetail[i].ID, model.FNo);
+                bllSaleOrderDetail.GetPurchaseReturnQuantity(modelDetail[i].ID, model.FNo, out returnQuantity, out returnDetailID);
+                this.dgvList.Rows[i].Cells[cHaveReturnQuantity.Name].Value = bllSaleOrderDetail.GetPurchaseHaveReturnQuantity(modelDetail[i].ID, model.FNo);
                 // If this bill's saved quantity plus the quantity returned elsewhere exceeds the
                 // received quantity, only the remainder is shown. Example: received 10, returned
                 // elsewhere 7, saved here 5. Since 12 > 10, the cell shows 3.
-                if ((quantityM + Convert.ToDouble(this.dgvList.Rows[i].Cells[cHaveReturnQuantity.Name].Value)) > modelDetail[i].InQuantity)
+                if ((returnQuantity + Convert.ToDouble(this.dgvList.Rows[i].Cells[cHaveReturnQuantity.Name].Value)) > modelDetail[i].InQuantity)
                 {
                     this.dgvList.Rows[i].Cells[cReturnQuantity.Name].Value = (modelDetail[i].InQuantity) - Convert.ToDouble(this.dgvList.Rows[i].Cells[cHaveReturnQuantity.Name].Value);
                 }
                 else {
-                    this.dgvList.Rows[i].Cells[cReturnQuantity.Name].Value = quantityM;
+                    this.dgvList.Rows[i].Cells[cReturnQuantity.Name].Value = returnQuantity;
                 }
-                this.dgvList.Rows[i].Cells[cId.Name].Value = idMM;
+                this.dgvList.Rows[i].Cells[cId.Name].Value = returnDetailID;
             }
         }
 
