@@ -150,22 +150,22 @@ namespace DRADELIN.PurchaseOrder
         private void InitCellsValue()
         {
             this.dgvList.UniqueColumn = this.cInOutStockDetailID;
-            ((BaseDataGridViewTextColumn)this.cPurchaseGoodsType).InitTag = ((int)-100).ToString();
-            this.cSerialNumberName.InitTag = ((int)-100).ToString();
-            this.cColorName.InitTag = ((int)-100).ToString();
-            ((BaseDataGridViewTextColumn)this.cQuantity).InitValue = 0.ToString();
-            ((BaseDataGridViewTextColumn)this.cHaveReturnQuantity).InitValue = 0.ToString();
-            ((BaseDataGridViewTextColumn)this.cInStockPriceAmount).InitValue = 0.ToString();
-            this.cUnitName.InitTag = ((int)-100).ToString();
-            this.cOriginName.InitTag = ((int)-100).ToString();
+            this.cPurchaseGoodsType.InitTag = (-100).ToString();
+            this.cSerialNumberName.InitTag = (-100).ToString();
+            this.cColorName.InitTag = (-100).ToString();
+            this.cQuantity.InitValue = 0.ToString();
+            this.cHaveReturnQuantity.InitValue = 0.ToString();
+            this.cInStockPriceAmount.InitValue = 0.ToString();
+            this.cUnitName.InitTag = (-100).ToString();
+            this.cOriginName.InitTag = (-100).ToString();
             // -100 marks a row with no saved return line. GetDetailData passes it through as a
             // detail ID of 0 or below, which leads to an insert.
-            this.cId.InitValue = ((int)-100).ToString();
-            this.cColorName.InitTag = ((int)-100).ToString();
-            this.cGoodsType.InitTag = ((int)-100).ToString();
-            this.cGoodsID.InitValue = ((int)-100).ToString();
-            this.cGoodsID.InitTag = ((int)-100).ToString();
-            ((BaseDataGridViewTextColumn)this.cInOutStockDetailID).InitValue = ((int)-100).ToString();
+            this.cId.InitValue = (-100).ToString();
+            this.cColorName.InitTag = (-100).ToString();
+            this.cGoodsType.InitTag = (-100).ToString();
+            this.cGoodsID.InitValue = (-100).ToString();
+            this.cGoodsID.InitTag = (-100).ToString();
+            this.cInOutStockDetailID.InitValue = (-100).ToString();
         }
 
         /// <summary>
@@ -293,8 +293,7 @@ namespace DRADELIN.PurchaseOrder
             // With a received quantity of 0, SinglePrice and PriceCount keep their defaults.
             if (Convert.ToDecimal(dr.Cells[cQuantity.Name].Value.ToString()) != 0)
             {
-                decimal onePrice = DataManager.Round(Convert.ToDecimal(dr.Cells[cInStockPriceAmount.Name].Value.ToString()) / Convert.ToDecimal(dr.Cells[cQuantity.Name].Value.ToString()));
-                detailInfo.SinglePrice = onePrice;
+                detailInfo.SinglePrice = DataManager.Round(Convert.ToDecimal(dr.Cells[cInStockPriceAmount.Name].Value.ToString()) / Convert.ToDecimal(dr.Cells[cQuantity.Name].Value.ToString()));
             }
             detailInfo.FinalPrice = detailInfo.SinglePrice;
             detailInfo.PriceCount = detailInfo.SinglePrice * detailInfo.Quantity;
@@ -347,7 +346,7 @@ namespace DRADELIN.PurchaseOrder
             this.labPurchaseOrderNo.Text = model.PurchaseOrderNo.ToString();
 
             // A return cannot be dated before the goods were received.
-            this.datActDate.MinDate = (DateTime)model.ActDate.Value;
+            this.datActDate.MinDate = model.ActDate.Value;
 
             this.labProviderName.Text = model.ProviderName;
             this.labProviderName.Tag = model.ProviderID;
