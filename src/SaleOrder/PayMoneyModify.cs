@@ -212,8 +212,6 @@ namespace DRADELIN.SaleOrder
             Double colMoney = (Double)(saleOrderModel.FinalMoney - saleOrderModel.HavePayMoney).GetRound();
             labColMoney.Text = colMoney.ToString();
 
-            VM_PaySaleOrderModel vm_payModel = new VM_PaySaleOrderModel();
-
             V_MembersBLL memberBLL = new V_MembersBLL();
             V_MembersModel memberModel = memberBLL.GetModelByID(saleOrderModel.MemberID);
 
@@ -348,7 +346,7 @@ namespace DRADELIN.SaleOrder
             model.FNo = fNo;
             model.SaleOrderID = _saleOrderID;
 
-            model.ActMoney       = Convert.ToDecimal(payType.ActPrice);
+            model.ActMoney       = payType.ActPrice;
             model.PayTypeID      = payType.PayType;
             model.PayTypeText    = payType.PayTypeText;
             model.IsDel          = (int)DatIsDel.NotDel;
