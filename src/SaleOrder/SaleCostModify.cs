@@ -228,8 +228,8 @@ namespace DRADELIN.SaleOrder
         /// </summary>
         protected override void ShowInfo()
         {
-            V_SaleCostBLL purchaseCostBLL = new V_SaleCostBLL();
-            V_SaleCostModel model = purchaseCostBLL.GetModelByID(_ID);
+            V_SaleCostBLL saleCostBLL = new V_SaleCostBLL();
+            V_SaleCostModel model = saleCostBLL.GetModelByID(_ID);
             if (model == null)
             {
                 base.NoDataAndClose();
