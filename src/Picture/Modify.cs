@@ -192,8 +192,7 @@ namespace DRADELIN.Picture
                 model.SizeMode = PictureBoxSizeMode.CenterImage.ToString();
             }
 
-            string uploadPath = UpLoadPicture();
-            string fileName = uploadPath;
+            string fileName = UpLoadPicture();
 
             // Only the bare file name is saved. ShowInfo puts the group folder back in front of
             // it, so the stored name and the folder must belong to the same group.
