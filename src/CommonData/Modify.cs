@@ -122,11 +122,11 @@ namespace DRADELIN.CommonData
 			// sends them at model defaults.
 			if (this._ID <= 0)
 			{
-				VELRODEX.BLL.CommonDataBLL p0 = new VELRODEX.BLL.CommonDataBLL(this._commonDataType);
-				p.FValue = p0.GetNewValue();
+				VELRODEX.BLL.CommonDataBLL bll = new VELRODEX.BLL.CommonDataBLL(this._commonDataType);
+				p.FValue = bll.GetNewValue();
 				p.FNo = "";
 				p.DataType = this._commonDataType.ToString();
-				p.RIndex = p0.GetNewIndex();
+				p.RIndex = bll.GetNewIndex();
 				p.IsDef = 0;
 				p.IsDel = 0;
 				p.IsSystem = 0;
