@@ -65,7 +65,7 @@ namespace DRADELIN.ControlLib
             DataTable dt = DBHelper.Query("select ID,FNo,FName from Providers where IsDel=0 and (FNo like @p0 or FName like @p0) order by FNo",
                 "%" + text.Trim() + "%");
             cbFind.Items.Clear();
-            cbFind.Items.AddRange(dt.Rows.Cast<DataRow>().Select(r => (object)new ComboBoxItem(Convert.ToInt32(r["ID"]), r["FName"].ToString())).ToArray());
+            cbFind.Items.AddRange(dt.Rows.Cast<DataRow>().Select(r => new ComboBoxItem(Convert.ToInt32(r["ID"]), r["FName"].ToString())).ToArray());
             cbFind.Text = text;
             cbFind.SelectionStart = caret;
             if (cbFind.Items.Count > 0 && cbFind.Focused)
