@@ -48,7 +48,7 @@ namespace DRADELIN.Tests
             Assert.Empty(Pay(cost, "200"));
             Assert.Equal(new object[] { 1L, "部分完成" }, State(cost));
             Assert.Equal(new object[] { "C0001", 200L, 1L, "现金", 1L, "0001 管理员" },
-                DBHelper("select CostNo, ActMoney, PayTypeID, PayTypeText, ActPsnID, ActPsnName from PayCost where CostID=@p0", cost));
+                FirstRow("select CostNo, ActMoney, PayTypeID, PayTypeText, ActPsnID, ActPsnName from PayCost where CostID=@p0", cost));
 
             Assert.Equal(new[] { "付款金额不能大于未付款：300.00！" }, Pay(cost, "300.01"));
             Assert.Equal(new[] { "付款金额有误！" }, Pay(cost, "abc"));
@@ -66,7 +66,7 @@ namespace DRADELIN.Tests
             Assert.Contains(Main.MdiChildren, c => c is PayCostInfo);
         }
 
-        private static object[] DBHelper(string sql, params object[] values)
+        private static object[] FirstRow(string sql, params object[] values)
         {
             return VELRODEX.BLL.DBHelper.Query(sql, values).Rows[0].ItemArray;
         }
