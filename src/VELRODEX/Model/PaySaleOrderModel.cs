@@ -61,10 +61,6 @@ namespace VELRODEX.Model
     {
     }
 
-    public class VM_PaySaleOrderModel
-    {
-    }
-
     /// <summary>
     /// 结账单中一种付款方式的金额（PaySaleOrderDetail），按 FNo 属于结账单
     /// </summary>
