@@ -99,7 +99,7 @@ namespace DRADELIN.CommonData
 			// The name must be unique only among rows of the same DataType. _ID is passed so that
 			// the entry being edited is not counted against its own name.
 			if (VELRODEX.BLL.ExistCheck.IsExistTheName(
-				VELRODEX.Core.DBTables.BASE_CommonData,tName.Text.Trim(), _ID, " DataType='" + this._commonDataType.ToString() + "'"))
+				VELRODEX.Core.DBTables.CommonData,tName.Text.Trim(), _ID, " DataType='" + this._commonDataType.ToString() + "'"))
 			{
 				return "存在相同名称!";
 			}
@@ -223,7 +223,7 @@ namespace DRADELIN.CommonData
 				{
 					// The main window refreshes its cached lists for this type only after a
 					// successful save. On failure the form stays open with its input kept.
-					GlobalData.MainForm.SendMsg(EventMsgs.UpdateCommonDataCash,this._commonDataType);
+					GlobalData.MainForm.SendMsg(EventMsgs.CommonDataChanged,this._commonDataType);
 					this.Close();
 				}
 				else
@@ -236,7 +236,7 @@ namespace DRADELIN.CommonData
 				ef = bll.Insert(data);
 				if (ef.IsSuccessed)
 				{
-					GlobalData.MainForm.SendMsg(EventMsgs.UpdateCommonDataCash, this._commonDataType);
+					GlobalData.MainForm.SendMsg(EventMsgs.CommonDataChanged, this._commonDataType);
 					this.Close();
 				}
 				else
@@ -256,7 +256,7 @@ namespace DRADELIN.CommonData
 			{
 				SplashScreen.BeginDisplay(VELRODEX.Core.WaitTypes.Save);
 				// Deletion goes through SetDataIsDel and records the current user's ID and name.
-				VELRODEX.Core.ExecuteInfo ef = VELRODEX.BLL.PublicMethods.SetDataIsDel(VELRODEX.Core.DBTables.BASE_CommonData,
+				VELRODEX.Core.ExecuteInfo ef = VELRODEX.BLL.PublicMethods.SetDataIsDel(VELRODEX.Core.DBTables.CommonData,
 						_ID, DRADELIN.Global.GlobalData.LoginUser.UserID, DRADELIN.Global.GlobalData.LoginUser.UserName);
 				if (!ef.IsSuccessed)
 				{
@@ -264,7 +264,7 @@ namespace DRADELIN.CommonData
 					ShowErrorMsg("删除失败！");
 					return;
 				}
-				GlobalData.MainForm.SendMsg(EventMsgs.UpdateCommonDataCash,this._commonDataType);
+				GlobalData.MainForm.SendMsg(EventMsgs.CommonDataChanged,this._commonDataType);
 				SplashScreen.EndDisplay();
 				this.Close();
 			}

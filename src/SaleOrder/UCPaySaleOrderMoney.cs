@@ -276,7 +276,7 @@ namespace DRADELIN.SaleOrder
         private PaySaleOrderModel GetInputData(SaleOrderModel saleOrderModel)
         {
             return new PaySaleOrderModel { 
-                FNo = PublicMethods.GetNewNo(DBTables.PaySaleOrders),
+                FNo = PublicMethods.GetNewNo(DBTables.PaySaleOrder),
                 AddUserID = GlobalData.LoginUser.UserID,
                 AddUserName = GlobalData.LoginUser.UserName,
                 AddTime = BossDateTime.Now,

@@ -19,7 +19,6 @@ namespace VELRODEX.Core
 
         public static readonly DBTables Sys_DefaultPsn = new DBTables("Sys_DefaultPsn");
         public static readonly DBTables CommonData = new DBTables("CommonData");
-        public static readonly DBTables BASE_CommonData = CommonData;
         public static readonly DBTables Members = new DBTables("V_Members");
         public static readonly DBTables V_Account = new DBTables("V_Account");
         public static readonly DBTables T_MemberPoint = new DBTables("T_MemberPoint");
@@ -44,7 +43,6 @@ namespace VELRODEX.Core
         public static readonly DBTables BUS_SALEORDER = new DBTables("BUS_SALEORDER");
         public static readonly DBTables BUS_SALEORDERDETAIL = new DBTables("BUS_SALEORDERDETAIL");
         public static readonly DBTables PaySaleOrder = new DBTables("PaySaleOrder");
-        public static readonly DBTables PaySaleOrders = PaySaleOrder;
         public static readonly DBTables PaySaleOrderDetail = new DBTables("PaySaleOrderDetail");
         public static readonly DBTables View_SaleOrderReturn = new DBTables("View_SaleOrderReturn");
         public static readonly DBTables M_SaleOrderReturn_Detail = new DBTables("M_SaleOrderReturn_Detail");

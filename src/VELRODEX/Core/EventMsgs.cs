@@ -16,7 +16,6 @@ namespace VELRODEX.Core
         CreateBillOk,
         UpdateBillOk,
         CommonDataChanged,
-        UpdateCommonDataCash = CommonDataChanged,
         BaseInfoChange,
         SetPurchasingReceiver,
         PurchaseInfoChange,
