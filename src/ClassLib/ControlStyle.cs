@@ -156,8 +156,8 @@ namespace DRADELIN.ClassLib
                 }
                 if (c is VELRODEX.Core.ControlLib.ComboBoxEx.BossComboBox)
                 {
-                    VELRODEX.Core.ControlLib.ComboBoxEx.BossComboBox textBox = (VELRODEX.Core.ControlLib.ComboBoxEx.BossComboBox)c;
-                    textBox.ReadOnly = _readOnly;
+                    VELRODEX.Core.ControlLib.ComboBoxEx.BossComboBox comboBox = (VELRODEX.Core.ControlLib.ComboBoxEx.BossComboBox)c;
+                    comboBox.ReadOnly = _readOnly;
                     continue;
                 }
                 if (c is VELRODEX.Core.ControlLib.TextBoxEx.FindControl)
