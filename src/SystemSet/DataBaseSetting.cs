@@ -90,8 +90,8 @@ namespace DRADELIN.SystemSet
             }
             PwdManager pm = new PwdManager();
             tOldPwd.Tag = pm.Decode(node.InnerText.Trim());
-        #endregion
         }
+        #endregion
 
         private void butBackDb_Click(object sender, EventArgs e)
         {
@@ -419,8 +419,7 @@ namespace DRADELIN.SystemSet
                 PwdManager pm = new PwdManager();
                 xml.Load(_dbXMLSetFilePath);
                 System.Xml.XmlNode node = xml.SelectSingleNode("//dbPwd");
-                string pwd = pm.Encode(tNewPwd.Text);
-                node.InnerText = pwd;
+                node.InnerText = pm.Encode(tNewPwd.Text);
                 xml.Save(_dbXMLSetFilePath);
                 // Keeping Tag and SystemConfig in step lets a later change or restore in this
                 // dialog use the new password without reloading.
