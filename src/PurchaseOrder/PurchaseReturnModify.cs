@@ -5,7 +5,6 @@ using VELRODEX.BLL;
 using VELRODEX.Model;
 using VELRODEX.Core.ControlLib.FormEx;
 using VELRODEX.Core;
-using VELRODEX.Core.ControlLib.DgvEx;
 using VELRODEX.Core.ControlLib.DateTimeEx;
 using VELRODEX.Core.ControlLib.ComboBoxEx;
 using VELRODEX.Core.ControlLib.TextBoxEx;
